@@ -1,0 +1,28 @@
+namespace BelnoNex.DrasaZa.BusinessLogic
+{
+    /// <summary>
+    /// Subsystem der Standard-Edition
+    /// </summary>
+    public class StandardSubSystem : SubSystem
+    {
+        /// <summary>
+        /// Name des Subsystems
+        /// </summary>
+        public override string Name { get { return SET8D.Default.CN_SST; } }
+
+        /// <summary>
+        /// belnoNex Bestell-Nr des Subsystems
+        /// </summary>
+        public override string QvArticleNo { get { return SET8D.Default.CN_SST7; } }
+
+        /// <summary>
+        /// Subsystem wird nur mit speziellen DrasaZa X Versionen vertrieben.
+        /// </summary>
+        public override QvEdition Edition { get { return QvEdition.STANDARD; } }
+
+        public override string ToString()
+        {
+            return Name + string.Format(SET8D.Default.CN_SST8, Client?.Name);
+        }
+    }
+}
