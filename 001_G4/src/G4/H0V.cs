@@ -46,7 +46,7 @@ namespace G4
             {
                 //Backward compatability
                 if (string.IsNullOrEmpty(_Name))
-                    _Name = d0z.nME(QvArticleNo);
+                    _Name = ArticleNumberHelper.GetArticleName(QvArticleNo);
                 return _Name;
             }
             set
@@ -130,7 +130,7 @@ namespace G4
         /// Modules with activations go first. The second pass then sees its siblings' fresh
         /// Activated state when testing for Available.
         /// </summary>
-        public static void Mn5(va4 user)
+        public static void Mn5(User user)
         {
             if (user.Modules == null) return;
             foreach (H0V module in user.Modules.Where(m => m.ActUsage > 0))
@@ -179,7 +179,7 @@ namespace G4
             }
         }
 
-        private void UpdateActivationStatus(va4 user, List<H0V> otherModules)
+        private void UpdateActivationStatus(User user, List<H0V> otherModules)
         {
 
             // Cleared first, and set again only on a match for this device, so Expires stays at
@@ -189,11 +189,11 @@ namespace G4
 
             XnS(this);
 
-            // Non-demo: articles rejected by d0z.QMd are Useless. qh7l is limited to one
+            // Non-demo: articles rejected by ArticleNumberHelper.IsKnown are Useless. qh7l is limited to one
             // activation, and any other limit of 1 is raised to 2.
             if (!cMI())
             {
-                if (!d0z.QMd(QvArticleNo))
+                if (!ArticleNumberHelper.IsKnown(QvArticleNo))
                 {
                     ActivationStatus = User.ModuleActivationStatus.Useless;
                     return;
@@ -352,7 +352,7 @@ namespace G4
             if (object.ReferenceEquals(this, other))
                 return true;
 
-            return d0z.lMA(this.QvArticleNo, other.QvArticleNo);
+            return ArticleNumberHelper.IsSame(this.QvArticleNo, other.QvArticleNo);
         }
         public override int GetHashCode()
         {

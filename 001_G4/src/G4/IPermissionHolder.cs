@@ -1,3 +1,5 @@
+using kam = QvxUserShared.QvxPremium.Installation;
+
 namespace G4
 {
 	public interface IPermissionHolder
@@ -9,6 +11,6 @@ namespace G4
         /// </summary>
         kam AllowedInitially { set; }
 
-		void SetAllowed(IProduct product);
+		void SetAllowed(QvxUserShared.VersionResults product);
 	}
 }

@@ -1,5 +1,4 @@
 using QvxUserShared;
-using QvxVechileDataShared;
 using System;
 
 namespace G4

@@ -52,7 +52,7 @@ namespace QvxUserShared
         {
             // The format string is empty, so the expiry text is never shown and only the name is
             // returned.
-            return Name + string.Format("", Activation?.ToExpiryString());
+            return Name + string.Format("", Activation?.hMX());
         }
 
         public CompleteVersion()

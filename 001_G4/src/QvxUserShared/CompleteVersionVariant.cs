@@ -12,7 +12,7 @@ namespace QvxUserShared
         public override string ToString()
         {
             // As in the base class, the empty format drops the expiry text.
-            return Name + string.Format("", Activation?.ToExpiryString());
+            return Name + string.Format("", Activation?.hMX());
         }
 
         public CompleteVersionVariant()

@@ -84,15 +84,15 @@ namespace QvxUserShared
             {
                 return;
             }
-            if (activation.IsDemo())
+            if (activation.cMI())
             {
                 return;
             }
-            if (activation.IsUnlimited())
+            if (activation.aMT())
             {
                 return;
             }
-            if (activation.IsExpired())
+            if (activation.HMl())
             {
                 // Picks the newest release published on or before the expiry date, which is the
                 // last build the maintenance period covered.
@@ -100,9 +100,9 @@ namespace QvxUserShared
                 if (currentVersion > release.Version)
                 {
                     ShowRenewalMessage(string.Format(AppResources.Maintenance1 + "" + AppResources.Maintenance2, currentVersion, activation.Expires, release.GetDownloadUrl()), activation.QvArticleNo, "");
-                    if (Helper.Question(string.Format(AppResources.Maintenance3, release.GetDownloadUrl()), null, Eto.Forms.MessageBoxDefaultButton.OK))
+                    if (Helper.AskOkCancel(string.Format(AppResources.Maintenance3, release.GetDownloadUrl()), null, Eto.Forms.MessageBoxDefaultButton.OK))
                     {
-                        Helper.OpenBrowser(release.GetDownloadUrl());
+                        Helper.OpenUrl(release.GetDownloadUrl());
                     }
                     // Replaces the active edition with an unlicensed one for the rest of the
                     // session after the user has been told.
@@ -125,7 +125,7 @@ namespace QvxUserShared
         {
             // Activation is dereferenced without a null check, unlike Check.
             var activation = QvxApp.ActualVersion.Activation;
-            if (activation.IsUnlimited() || !activation.IsExpired())
+            if (activation.aMT() || !activation.HMl())
             {
                 return true;
             }
@@ -143,7 +143,7 @@ namespace QvxUserShared
         public static bool IsSupportActive()
         {
             var activation = QvxApp.ActualVersion.Activation;
-            if (activation.IsUnlimited() || !activation.IsExpired())
+            if (activation.aMT() || !activation.HMl())
             {
                 return true;
             }
@@ -178,9 +178,9 @@ namespace QvxUserShared
                 text = text + "" + string.Format(AppResources.Maintenance6, coupon);
             }
             // Confirming the dialog opens the shop page for the given article.
-            if (Helper.Question(text, null, Eto.Forms.MessageBoxDefaultButton.OK))
+            if (Helper.AskOkCancel(text, null, Eto.Forms.MessageBoxDefaultButton.OK))
             {
-                Helper.OpenBrowser(QvxApp.OemConfig.ShopUrl(articleNo));
+                Helper.OpenUrl(QvxApp.OemConfig.ShopUrl(articleNo));
             }
         }
     }

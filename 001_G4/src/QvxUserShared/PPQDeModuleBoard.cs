@@ -1,3 +1,4 @@
+using G4;
 using QvxAppShared;
 using System.Collections.Generic;
 
@@ -8,7 +9,7 @@ namespace QvxUserShared
         /// <summary>
         /// Each protection is registered once; a second Add with the same instance is ignored.
         /// </summary>
-        public static void Add(IProtectionQvX ip)
+        public static void Add(IPermissionHolder ip)
         {
             if (!registerSerials.Contains(ip))
             {
@@ -64,7 +65,7 @@ namespace QvxUserShared
                 for (var i = controlCollection.Count - 1; i >= 0; --i)
                 {
                     var isUsable = true;
-                    if (controlCollection[i].Command is IProtectionQvX protect)
+                    if (controlCollection[i].Command is IPermissionHolder protect)
                     {
                         isUsable = QvxApp.ActualVersion.ModuleTypeSupports(protect.Allowed);
                     }
@@ -89,6 +90,6 @@ namespace QvxUserShared
         /// <summary>
         /// Static and never cleared, so registered protections live for the whole process.
         /// </summary>
-        private static List<IProtectionQvX> registerSerials = new List<IProtectionQvX>();
+        private static List<IPermissionHolder> registerSerials = new List<IPermissionHolder>();
     }
 }

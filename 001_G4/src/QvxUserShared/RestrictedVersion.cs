@@ -1,6 +1,7 @@
 using QvxUserShared.QvxPremium;
 using System.Collections.Generic;
 
+using ModuleActivation = G4.H0V;
 namespace QvxUserShared
 {
     /// <summary>

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+using ModuleActivation = G4.H0V;
 namespace QvxUserShared
 {
     public partial class User
@@ -168,7 +169,7 @@ namespace QvxUserShared
             HelperX.AddToString(ref str, Environment.NewLine, Clientname);
             foreach (var item in Modules)
             {
-                HelperX.AddToString(ref str, Environment.NewLine, item.ToShortString());
+                HelperX.AddToString(ref str, Environment.NewLine, item.an6());
             }
             return str;
         }

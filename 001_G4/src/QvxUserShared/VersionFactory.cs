@@ -2,6 +2,7 @@ using QvxAppShared;
 using System;
 using System.Collections.Generic;
 
+using ModuleActivation = G4.H0V;
 namespace QvxUserShared
 {
     public class VersionFactory

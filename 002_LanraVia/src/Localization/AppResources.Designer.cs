@@ -723,5 +723,59 @@ namespace LanraVia.Localization {
                 return ResourceManager.GetString("AutomaticCheckForNewModules", resourceCulture);
             }
         }
+        
+        public static string TextLocation {
+            get {
+                return ResourceManager.GetString("TextLocation", resourceCulture);
+            }
+        }
+        
+        public static string TextSearch {
+            get {
+                return ResourceManager.GetString("TextSearch", resourceCulture);
+            }
+        }
+        
+        public static string TextPoints {
+            get {
+                return ResourceManager.GetString("TextPoints", resourceCulture);
+            }
+        }
+        
+        public static string TextLoginEmail {
+            get {
+                return ResourceManager.GetString("TextLoginEmail", resourceCulture);
+            }
+        }
+        
+        public static string TextLoginPassword {
+            get {
+                return ResourceManager.GetString("TextLoginPassword", resourceCulture);
+            }
+        }
+        
+        public static string TextLoginUsername {
+            get {
+                return ResourceManager.GetString("TextLoginUsername", resourceCulture);
+            }
+        }
+        
+        public static string TourenfahrerAboLink {
+            get {
+                return ResourceManager.GetString("TourenfahrerAboLink", resourceCulture);
+            }
+        }
+        
+        public static string Recommend {
+            get {
+                return ResourceManager.GetString("Recommend", resourceCulture);
+            }
+        }
+        
+        public static string Demo {
+            get {
+                return ResourceManager.GetString("Demo", resourceCulture);
+            }
+        }
     }
 }

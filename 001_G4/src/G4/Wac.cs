@@ -1,0 +1,8 @@
+namespace G4
+{
+    public enum Wac
+    {
+        Free,
+        Soft,
+    }
+}

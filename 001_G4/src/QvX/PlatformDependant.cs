@@ -1,0 +1,7 @@
+namespace QvX
+{
+    public static class PlatformDependant
+    {
+        public static bool IsAndroid => System.OperatingSystem.IsAndroid();
+    }
+}

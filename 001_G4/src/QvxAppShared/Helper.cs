@@ -1,0 +1,34 @@
+using Eto.Forms;
+using System.Diagnostics;
+
+namespace QvxAppShared
+{
+    public static class Helper
+    {
+        /// <summary>
+        /// True only when the user answers OK.
+        /// </summary>
+        public static bool AskOkCancel(string text, string caption, MessageBoxDefaultButton defaultButton)
+        {
+            return MessageBox.Show(text, caption ?? "", MessageBoxButtons.OKCancel, MessageBoxType.Question, defaultButton) == DialogResult.Ok;
+        }
+
+        /// <summary>
+        /// True only when the user answers Yes.
+        /// </summary>
+        public static bool AskYesNo(string text, string caption, MessageBoxDefaultButton defaultButton)
+        {
+            return MessageBox.Show(text, caption ?? "", MessageBoxButtons.YesNo, MessageBoxType.Question, defaultButton) == DialogResult.Yes;
+        }
+
+        public static void ShowMessage(string text, MessageBoxType type)
+        {
+            MessageBox.Show(text, type);
+        }
+
+        public static void OpenUrl(string url)
+        {
+            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+        }
+    }
+}

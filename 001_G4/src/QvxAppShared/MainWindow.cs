@@ -1,0 +1,54 @@
+using Eto.Drawing;
+using Eto.Forms;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace QvxAppShared
+{
+    /// <summary>
+    /// The main form: the active map window's map view, the right-hand panel area and the menu.
+    /// </summary>
+    public class MainWindow : Form
+    {
+        /// <summary>
+        /// The panels the right-hand area can show, by name.
+        /// </summary>
+        readonly Dictionary<string, Func<Control>> panels = new Dictionary<string, Func<Control>>();
+
+        readonly StackLayout right = new StackLayout { Visible = false, HorizontalContentAlignment = HorizontalAlignment.Stretch };
+
+        public CheckButton SearchCheckButton { get; } = new CheckButton();
+
+        public MainWindow()
+        {
+            Size = new Size(1200, 800);
+            Menu = new MenuBar
+            {
+                QuitItem = new Command((s, e) => Application.Instance.Quit()) { MenuText = "Quit" },
+            };
+            Content = new TableLayout(new TableRow(
+                new TableCell(QvxApp.MapsManager.Active._mapControlQvm3 as Control, true),
+                new TableCell(right)));
+            Closed += (s, e) => QvxApp.Settings.Save();
+        }
+
+        /// <summary>
+        /// Shows or hides the panel with the given name at the position; it is created the first
+        /// time it is shown. The area is visible while one of its panels is.
+        /// </summary>
+        public void WNb(MainWindowLayoutPosition position, string name, bool visible)
+        {
+            var panel = right.Items.Select(i => i.Control).FirstOrDefault(c => c.ID == name);
+            if (panel == null && visible)
+            {
+                panel = panels[name]();
+                panel.ID = name;
+                right.Items.Add(panel);
+            }
+            if (panel != null)
+                panel.Visible = visible;
+            right.Visible = right.Items.Any(i => i.Control.Visible);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace QvxAppShared
+{
+    public enum MainWindowLayoutPosition
+    {
+        Right,
+    }
+}

@@ -1,0 +1,17 @@
+namespace QvxUserShared
+{
+    public partial class User
+    {
+        public enum ModuleActivationStatus
+        {
+            Useless,
+            NotAvailable,
+            Available,
+            NotActivated,
+            Waiting,
+            Error,
+            ErrorOtherClient,
+            Activated,
+        }
+    }
+}
