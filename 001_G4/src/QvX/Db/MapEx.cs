@@ -1,0 +1,20 @@
+namespace QvX.Db
+{
+    /// <summary>
+    /// A map as it is loaded in a map window.
+    /// </summary>
+    public class MapEx : IMarkEx
+    {
+        public IMark Mark { get; set; }
+
+        public bool Hidden { get; set; }
+
+        /// <summary>
+        /// The same map: both show the same mark.
+        /// </summary>
+        public bool IsSame(IMarkEx other)
+        {
+            return other != null && other.Mark == Mark;
+        }
+    }
+}
