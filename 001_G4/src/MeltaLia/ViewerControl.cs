@@ -238,7 +238,7 @@ namespace MeltaLia
         {
             this.Cursor = Cursors.Arrow;
 
-            if (Zfactor * factor < _maxZ || Zfactor * factor > _minZ)
+            if (Zfactor * factor < _maxZ && Zfactor * factor > _minZ)
             {
                 // The old factor must be saved before Zfactor changes, since DrawPic derives the
                 // shift from the difference between the two.
