@@ -140,7 +140,7 @@ namespace MeltaLia
 
         protected override void OnSizeChanged(EventArgs e)
         {
-            _minZ = Math.Min(Width / _image.Width, Height / _image.Height);
+            _minZ = Math.Min((float)Width / _image.Width, (float)Height / _image.Height);
             this.DrawPic(0, 0);
         }
 
