@@ -1,8 +1,11 @@
 // Stand-in: the program's map renderer can't be had here. This map view keeps the centre, the
 // cursor location and the visible area that are set on it, and draws nothing.
+using System;
+using System.Collections.Generic;
 using Eto.Forms;
 using QvX.Geo;
 using QvX.Maps;
+using QvX.Maps.Projection;
 
 namespace QvxAppShared.Maps
 {
@@ -11,5 +14,21 @@ namespace QvxAppShared.Maps
         public Coordinate Center { get; set; }
         public Coordinate CursorLocation { get; set; }
         public LocationArea CurrentVisibleMapDetail { get; set; }
+
+        /// <summary>
+        /// The maps loaded in this view.
+        /// </summary>
+        public List<Imaging.MapLayer> MapLayers { get; } = new List<Imaging.MapLayer>();
+
+        /// <summary>
+        /// What moving the mouse over pixel x, y of a loaded map does: the cursor goes to its
+        /// position (NaN while the map is not calibrated) and keeps the pixel.
+        /// </summary>
+        public void MoveCursorTo(Imaging.MapLayer layer, double x, double y)
+        {
+            var c = layer.QLv(new CalibrationInfo.PointXY { X = x, Y = y }) ?? new Coordinate(double.NaN, double.NaN);
+            c.More = new CoordinateMore { Pixel = Tuple.Create(x, y) };
+            CursorLocation = c;
+        }
     }
 }

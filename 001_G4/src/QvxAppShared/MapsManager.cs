@@ -1,3 +1,8 @@
+using System.Linq;
+using QvX.Db;
+using QvX.Maps;
+using QvxAppShared.Maps;
+
 namespace QvxAppShared
 {
     /// <summary>
@@ -6,5 +11,18 @@ namespace QvxAppShared
     public class MapsManager
     {
         public MapWindow Active { get; } = new MapWindow();
+
+        /// <summary>
+        /// The layer that shows the map in a map window, and that window's map view; null for
+        /// both when no window shows it.
+        /// </summary>
+        public Imaging.MapLayer e56(MapEx mapex, out IMapControlQvm3 mapControl)
+        {
+            mapControl = Active._mapControlQvm3;
+            var layer = (mapControl as MapControl).MapLayers.FirstOrDefault(l => l.MarkEx.IsSame(mapex));
+            if (layer == null)
+                mapControl = null;
+            return layer;
+        }
     }
 }

@@ -16,5 +16,10 @@ namespace QvX.Db
         {
             return other != null && other.Mark == Mark;
         }
+
+        /// <summary>
+        /// The map's calibration points are drawn on it.
+        /// </summary>
+        public bool ShowCalpoints { get; set; }
     }
 }

@@ -69,14 +69,14 @@ namespace QvxAppShared.UI.Calibration
             _reimportButton = new ButtonWithProgress(AppResources.CaliReimport, 0);
             _reimportButton.Click += _reimportButton_Click;
 
-            var exwtools = new ExpanderEx(Imaging.StringTable.wrl3(153330)) { Header = AppResources.TextTools, Content = StandardLayouts.o22(_reimportButton, new Padding(0)) };
+            var exwtools = new ExpanderEx(Imaging.StringTable.wrl3(153330)) { Header = AppResources.TextTools, Content = StandardLayouts.VerticalStack(_reimportButton, new Padding(0)) };
 
-            var exwcalmode = new ExpanderEx(Imaging.StringTable.wrl3(153330)) { Header = Imaging.StringTable.wrl3(152504), Content = StandardLayouts.o22(_calmodePicker, StandardLayouts.j2o(_datumButton, _paramsButton), new Padding(0)) };
+            var exwcalmode = new ExpanderEx(Imaging.StringTable.wrl3(153330)) { Header = Imaging.StringTable.wrl3(152504), Content = StandardLayouts.VerticalStack(_calmodePicker, StandardLayouts.HorizontalStack(_datumButton, _paramsButton), new Padding(0)) };
 
             var exwpontos = CreateCentralWidget();
             var wikibutton = new WikiHelpButton(Imaging.StringTable.wrl3(153364));
 
-            _stack = StandardLayouts.o22(HorizontalAlignment.Stretch, new Padding(0), _statusCali, wikibutton, exwcalmode, exwpontos, exwtools);
+            _stack = StandardLayouts.VerticalStack(HorizontalAlignment.Stretch, new Padding(0), _statusCali, wikibutton, exwcalmode, exwpontos, exwtools);
 
             return _stack;
         }
@@ -116,7 +116,7 @@ namespace QvxAppShared.UI.Calibration
         internal void SetMapEx(MapEx mapex)
         {
             // A different map always opens read-only.
-            if (!_mapex.IsSame(mapex))
+            if (_mapex?.IsSame(mapex) != true)
                 _chkCalpoints.Value = false;  // no edit by default when map changes..
 
             _mapex = mapex;
@@ -252,7 +252,7 @@ namespace QvxAppShared.UI.Calibration
                     // value passes through without a second hint.
                     if (_chkCalpoints.Value.Value)
                     {
-                        Helper.iJb(AppResources.CaliHint2, MessageBoxType.Information);
+                        Helper.ShowMessage(AppResources.CaliHint2, MessageBoxType.Information);
                         _chkCalpoints.Value = false;
                         return;
                     }
@@ -265,9 +265,9 @@ namespace QvxAppShared.UI.Calibration
                 EnableControls();
             };
 
-            var weiteres = StandardLayouts.j2o(_showButton, _setButton, _addButton, _deleteButton, _readWorldfileButton, _chkPointsAreWgs);
+            var weiteres = StandardLayouts.HorizontalStack(_showButton, _setButton, _addButton, _deleteButton, _readWorldfileButton, _chkPointsAreWgs);
 
-            return new ExpanderEx(Imaging.StringTable.wrl3(153640), false) { Header = AppResources.TextPoints, Content = StandardLayouts.o22(_chkCalpoints, weiteres, _grid, _statusPoints, new Padding(0)) };
+            return new ExpanderEx(Imaging.StringTable.wrl3(153640), false) { Header = AppResources.TextPoints, Content = StandardLayouts.VerticalStack(_chkCalpoints, weiteres, _grid, _statusPoints, new Padding(0)) };
         }
 
         private CalPointGridItem SelectedPoint => _grid.SelectedItem as CalPointGridItem;
@@ -338,7 +338,7 @@ namespace QvxAppShared.UI.Calibration
             };
 
             var dlg = new DialogEx(Imaging.StringTable.wrl3(177732), AppResources.CaliChooseHint1, picker.PickerControl, Imaging.StringTable.wrl3(153364), dohandle) { Size = new Size(600, 500) };
-            dlg.XFz();
+            dlg.CreateLayout();
             await dlg.ShowModalAsync();
         }
 
@@ -354,7 +354,7 @@ namespace QvxAppShared.UI.Calibration
             };
 
             var dlg = new DialogEx(Imaging.StringTable.wrl3(177748), AppResources.CaliChooseHint1, picker.PickerControl, Imaging.StringTable.wrl3(153364), dohandle) { Size = new Size(600, 500) };
-            dlg.XFz();
+            dlg.CreateLayout();
             await dlg.ShowModalAsync();
         }
 
@@ -532,7 +532,7 @@ namespace QvxAppShared.UI.Calibration
         private void _deleteButton_Click(object sender, EventArgs e)
         {
             if (SelectedPoint != null)
-                if (Helper.RJM(string.Format(AppResources.AskDelete,SelectedPoint.Name), null, MessageBoxDefaultButton.OK))
+                if (Helper.AskOkCancel(string.Format(AppResources.AskDelete,SelectedPoint.Name), null, MessageBoxDefaultButton.OK))
                 {
                     // Same order as adding: remove from _cali, rebuild the rows, then notify, so
                     // the getter does not bring the deleted point back.
@@ -553,7 +553,7 @@ namespace QvxAppShared.UI.Calibration
                 // Taken before the modal question so that the value confirmed is applied to the
                 // same point.
                 var selpoint = SelectedPoint;
-                if (Helper.RJM(string.Format(query, xy.Item1, xy.Item2), null, MessageBoxDefaultButton.OK))
+                if (Helper.AskOkCancel(string.Format(query, xy.Item1, xy.Item2), null, MessageBoxDefaultButton.OK))
                 {
                     selpoint.CalPoint.MapPoint.X = xy.Item1;
                     selpoint.CalPoint.MapPoint.Y = xy.Item2;

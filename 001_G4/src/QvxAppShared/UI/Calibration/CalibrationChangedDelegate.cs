@@ -1,0 +1,6 @@
+using QvX.Maps.Projection;
+
+namespace QvxAppShared.UI.Calibration
+{
+    public delegate void CalibrationChangedDelegate(CalibrationInfo calibration);
+}
