@@ -16,7 +16,7 @@ namespace QvxMapShared.Maps.Source
         public static MapItem MLQ(string file, ReportProgressDelegate reportProgress)
         {
             reportProgress?.Invoke(Path.GetFileName(file), eReportStatus.Busy, 0);
-            var map = new MapItem { Name = Path.GetFileNameWithoutExtension(file), Url = file };
+            var map = new MapItem { Name = Path.GetFileNameWithoutExtension(file), Url = Path.GetFullPath(file) };
             using (var bitmap = new Bitmap(file))
                 map.PixelSize = bitmap.Size;
 
