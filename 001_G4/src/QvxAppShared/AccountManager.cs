@@ -1,5 +1,7 @@
 using G4;
+using LanraVia.Portal;
 using QvxUserShared;
+using QvxUserShared.QvxPremium;
 using System;
 using System.IO;
 using System.Linq;
@@ -34,6 +36,23 @@ namespace QvxAppShared
             QvxApp.ActualVersion = ActiveAccount.Modules?.Where(m => m.WMD()).Select(FromModule).FirstOrDefault(v => v != QvxApp.OemConfig.None) ?? QvxApp.OemConfig.None;
             PPQDeModuleBoard.Set(QvxApp.ActualVersion);
             return QvxApp.ActualVersion.Activation?.KM3() == true;
+        }
+
+        /// <summary>
+        /// True where the edition allows the module (the licence gate of the portal searches).
+        /// </summary>
+        public bool zBW(Installation module)
+        {
+            return QvxApp.ActualVersion.Supports(module);
+        }
+
+        /// <summary>
+        /// The account a portal search signs in with: the tour portal user for the tour portal,
+        /// none for the others.
+        /// </summary>
+        public string MBE(eSearchWhere portal)
+        {
+            return portal == eSearchWhere.easyROUTES ? QvxApp.OemConfig.GetTourenPortalUser : string.Empty;
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
+using LanraVia.Search;
 using Newtonsoft.Json;
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace QvxAppShared
@@ -16,6 +18,26 @@ namespace QvxAppShared
         }
 
         public GeneralSettings General { get; set; } = new GeneralSettings();
+
+        public class SearchSettings
+        {
+            /// <summary>
+            /// The options of the last search.
+            /// </summary>
+            public SearchParameter Parameter { get; set; } = new SearchParameter();
+
+            /// <summary>
+            /// The what3words lookup service.
+            /// </summary>
+            public string What3WordsUrl { get; set; } = "http://127.0.0.1:5080/what3words";
+        }
+
+        public SearchSettings Search { get; set; } = new SearchSettings();
+
+        /// <summary>
+        /// The program's databases: paths of SQLite files (tables in QvX/Db/Schema.sql).
+        /// </summary>
+        public List<string> Databases { get; set; } = new List<string>();
 
         public static string Folder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "DrasaZaX");
 

@@ -1,5 +1,7 @@
 using Eto.Drawing;
 using Eto.Forms;
+using LanraVia.Localization;
+using QvxAppShared.Search;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,9 +29,14 @@ namespace QvxAppShared
             {
                 QuitItem = new Command((s, e) => Application.Instance.Quit()) { MenuText = "Quit" },
             };
-            Content = new TableLayout(new TableRow(
-                new TableCell(QvxApp.MapsManager.Active._mapControlQvm3 as Control, true),
-                new TableCell(right)));
+            panels[nameof(MultiSearchControl)] = () => MultiSearchControl.InstanceCreate;
+            SearchCheckButton.Text = AppResources.TextSearch;
+            SearchCheckButton.Click += (s, e) => MultiSearchControl.SetVisible(SearchCheckButton.Checked);
+            Content = new TableLayout(
+                new TableRow(new TableLayout(new TableRow(SearchCheckButton, null))),
+                new TableRow(new TableLayout(new TableRow(
+                    new TableCell(QvxApp.MapsManager.Active._mapControlQvm3 as Control, true),
+                    new TableCell(right)))) { ScaleHeight = true });
             Closed += (s, e) => QvxApp.Settings.Save();
         }
 

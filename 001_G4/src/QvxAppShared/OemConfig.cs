@@ -23,5 +23,10 @@ namespace QvxAppShared
         public string ShopUrl(string articleNo) => "https://www.mapshop.example/go?" + articleNo;
         public string ShopRenewalCoupon => "";
         public bool ShowControlsNotAllowed => false;
+
+        /// <summary>
+        /// The user this build signs in with at the tour portal: none.
+        /// </summary>
+        public string GetTourenPortalUser => "";
     }
 }

@@ -17,11 +17,17 @@ namespace QvxAppShared
         public static AccountManager AccountManager { get; private set; }
         public static MapsManager MapsManager { get; private set; }
         public static MainWindow MainWindow { get; private set; }
+        public static ConnectionManager ConnectionManager { get; private set; }
+        public static MyLocationManager MyLocationManager { get; private set; }
+        public static CommandManager CommandManager { get; private set; }
 
         public QvxApp(Platform platform, string[] args) : base(platform)
         {
             Settings = AppSettings.Load();
             MapsManager = new MapsManager();
+            ConnectionManager = new ConnectionManager();
+            MyLocationManager = new MyLocationManager();
+            CommandManager = new CommandManager();
             AccountManager = new AccountManager();
             MainForm = MainWindow = new MainWindow();
             AccountManager.CheckLicences();

@@ -1,3 +1,4 @@
+using QvX;
 using QvX.Db;
 using QvX.Geo;
 using LanraVia.Localization;

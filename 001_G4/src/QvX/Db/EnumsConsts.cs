@@ -10,6 +10,10 @@ namespace QvX.Db
             Map,
             Projects,
             Drawings,
+            Waypoints,
+            Tracks,
+            Routes,
+            Photos,
         }
     }
 }

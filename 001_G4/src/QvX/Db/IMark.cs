@@ -6,5 +6,10 @@ namespace QvX.Db
     public interface IMark
     {
         string Name { get; }
+
+        /// <summary>
+        /// Where the mark came from: a web address for marks found online, else empty.
+        /// </summary>
+        string Source { get; }
     }
 }

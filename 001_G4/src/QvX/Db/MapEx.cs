@@ -10,6 +10,11 @@ namespace QvX.Db
         public bool Hidden { get; set; }
 
         /// <summary>
+        /// The map's offline vector data with its points of interest; null for a map without.
+        /// </summary>
+        public ViewModel VectorMap { get; set; }
+
+        /// <summary>
         /// The same map: both show the same mark.
         /// </summary>
         public bool IsSame(IMarkEx other)

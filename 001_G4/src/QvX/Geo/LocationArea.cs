@@ -58,8 +58,11 @@ namespace QvX.Geo
             return new LocationArea(north, west, south, east);
         }
 
-        // Haversine formula on a sphere with the mean earth radius.
-        private static double Distance(Coordinate a, Coordinate b)
+        /// <summary>
+        /// Metres between two positions: the haversine formula on a sphere with the mean earth
+        /// radius.
+        /// </summary>
+        public static double Distance(Coordinate a, Coordinate b)
         {
             double lat1 = a.Latitude * Math.PI / 180;
             double lat2 = b.Latitude * Math.PI / 180;

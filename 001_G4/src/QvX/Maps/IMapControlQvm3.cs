@@ -1,4 +1,6 @@
+using QvX.Db;
 using QvX.Geo;
+using System.Collections.Generic;
 
 namespace QvX.Maps
 {
@@ -10,5 +12,10 @@ namespace QvX.Maps
         Coordinate Center { get; set; }
         Coordinate CursorLocation { get; set; }
         LocationArea CurrentVisibleMapDetail { get; }
+
+        /// <summary>
+        /// The marks of the kind loaded in the map view, e.g. its maps (MapEx).
+        /// </summary>
+        IEnumerable<IMarkEx> GetLoadedMarks(EnumsConsts.eDatatypes kind);
     }
 }

@@ -174,6 +174,27 @@ namespace QvxAppShared.Search
 
         #region init
         /// <summary>
+        /// Builds the panel: toolbar with the help button, options with the search button, result
+        /// list and status. Without a parameter it starts with the options of the last search
+        /// (useAppSettings) or those of a new one.
+        /// </summary>
+        public MultiSearchControl(SearchParameter parameter, bool useAppSettings, IPresenterExtra xplorerPresentExtra, EventHandler<GridCellFormatEventArgs> cellFormatHandler, Control helpButton, string title)
+        {
+            _useAppSettings = useAppSettings;
+            _cellFormatHandler = cellFormatHandler;
+            Title = title;
+            SearchParameter para = parameter ?? (useAppSettings ? QvxApp.Settings.Search.Parameter : new SearchParameter());
+            _options = new SearchParameterControl(para);
+            _options._searchButton.Click += OnSearchButtonClick;
+            CreateResultList(para, xplorerPresentExtra);
+            Rows.Add(new TableRow(StandardLayouts.HorizontalStack(CreateToolbar(), helpButton)));
+            Rows.Add(new TableRow(_options.UiControl));
+            Rows.Add(new TableRow(_resultList) { ScaleHeight = true });
+            Rows.Add(new TableRow(CreateStatusPanel()));
+            SetSearchDatabase(null);
+        }
+
+        /// <summary>
         /// Setup searchparameter
         /// - Create the result-window
         /// - Create all presenterColumns
@@ -265,7 +286,7 @@ namespace QvxAppShared.Search
                     // "New" clears the results, resets the options and empties the status text.
                     _resultList.NiX();
                     _options.YHh();
-                    _status.ReportProgress("", eReportStatus.Standard);
+                    _status.ReportProgress("", eReportStatus.Info);
                 };
                 contextmenu.Items.Add(item);
 
@@ -308,11 +329,11 @@ namespace QvxAppShared.Search
             // Databases are loaded only for local-mark searches. Otherwise the worker receives
             // null.
             List<ViewModel> allDbs = parameter.IsLocalMarks ? await QvxApp.ConnectionManager.Oum(parameter.Where, _currDb) : null;
-            bool usePortal = (parameter.What.HasFlag(SearchParameter.eWhat.PortalOn) || parameter.What.HasFlag(SearchParameter.eWhat.Tour) || parameter.What.HasFlag(SearchParameter.eWhat.Track))
+            bool usePortal = (parameter.What.HasFlag(SearchParameter.eWhat.PlaceOrAddress) || parameter.What.HasFlag(SearchParameter.eWhat.Tours) || parameter.What.HasFlag(SearchParameter.eWhat.Pois))
                              && QvxApp.AccountManager.zBW(WhereScopeResolver.ra5(parameter.Where));
             Worker worker = new Worker(QvxApp.MapsManager.Active._mapControlQvm3, _status, allDbs, _currDb, _currCatid, _currDbName, _currTableName, QvxApp.MyLocationManager.Location, usePortal);
             // The tour portal user is passed only for tour searches, and empty text otherwise.
-            parameter.PortalUser = parameter.What.HasFlag(SearchParameter.eWhat.Tour) ? QvxApp.OemConfig.GetTourenPortalUser : string.Empty;
+            parameter.PortalUser = parameter.What.HasFlag(SearchParameter.eWhat.Tours) ? QvxApp.OemConfig.GetTourenPortalUser : string.Empty;
             SearchParameter.eSearchResult result = await worker.Run(parameter);
 
             _results = worker.Results;
@@ -364,33 +385,33 @@ namespace QvxAppShared.Search
                     bool needWhitespace = parameter.TextToSearch.StartsWith(StringTable.wrl3(138716)) && parameter.TextToSearch.EndsWith(StringTable.wrl3(138716)); // exakt filter
                     string text = needWhitespace ? parameter.TextToSearch.Substring(1, parameter.TextToSearch.Length - 2) : parameter.TextToSearch;
 
-                    LocationArea area = parameter.Filter.HasFlag(SearchParameter.eFilter.CurrentView) ? QvxApp.MapsManager.Active._mapControlQvm3.CurrentVisibleMapDetail.Scale(1.2, false) : null;
+                    LocationArea area = parameter.Filter.HasFlag(SearchParameter.eFilter.MapDetail) ? QvxApp.MapsManager.Active._mapControlQvm3.CurrentVisibleMapDetail.Scale(1.2, false) : null;
 
                     // The center is taken in this priority: own location, then map cursor, then
                     // the centre of the visible area, otherwise null.
-                    Coordinate c = parameter.Filter.HasFlag(SearchParameter.eFilter.MyLocation) ? QvxApp.MyLocationManager.Location : parameter.Filter.HasFlag(SearchParameter.eFilter.MapCursor) ? QvxApp.MapsManager.Active._mapControlQvm3.CursorLocation : parameter.Filter.HasFlag(SearchParameter.eFilter.CurrentView) ? area.Center : null;
-                    // With CurrentView the radius is the scaled area's radius cut to int, for
+                    Coordinate c = parameter.Filter.HasFlag(SearchParameter.eFilter.MyLocation) ? QvxApp.MyLocationManager.Location : parameter.Filter.HasFlag(SearchParameter.eFilter.Cursor) ? QvxApp.MapsManager.Active._mapControlQvm3.CursorLocation : parameter.Filter.HasFlag(SearchParameter.eFilter.MapDetail) ? area.Center : null;
+                    // With MapDetail the radius is the scaled area's radius cut to int, for
                     // example 1499.7 m becomes 1499. Otherwise it is the parameter radius when a
                     // center exists, else 0. A radius of 0 later shows the location column and
                     // hides the distance column.
-                    int radius = parameter.Filter.HasFlag(SearchParameter.eFilter.CurrentView) ? (int)area.RadiusInMeter : c != null ? parameter.RadiusMeter : 0;
+                    int radius = parameter.Filter.HasFlag(SearchParameter.eFilter.MapDetail) ? (int)area.RadiusInMeter : c != null ? parameter.RadiusMeter : 0;
 
-                    // When text is given and no text mode was chosen, TextWithoutBlank is added to
+                    // When text is given and no text mode was chosen, Name is added to
                     // parameter.Filter itself. This runs before the flag mapping below, so the
                     // default is included.
-                    if (!string.IsNullOrEmpty(parameter.TextToSearch) && !parameter.Filter.HasFlag(SearchParameter.eFilter.TextWithoutBlank) && !parameter.Filter.HasFlag(SearchParameter.eFilter.TextWithBlank))
+                    if (!string.IsNullOrEmpty(parameter.TextToSearch) && !parameter.Filter.HasFlag(SearchParameter.eFilter.Name) && !parameter.Filter.HasFlag(SearchParameter.eFilter.Info))
                     {
-                        parameter.Filter = parameter.Filter | SearchParameter.eFilter.TextWithoutBlank;
+                        parameter.Filter = parameter.Filter | SearchParameter.eFilter.Name;
                     }
 
                     // Each text filter flag maps one-to-one onto a database field flag. Other
                     // filter bits are not passed on.
-                    eSearchDbFieldsFlags flags = (parameter.Filter.HasFlag(SearchParameter.eFilter.TextWithoutBlank) ? eSearchDbFieldsFlags.TextWithoutBlank : eSearchDbFieldsFlags.None)
-                         | (parameter.Filter.HasFlag(SearchParameter.eFilter.TextWithBlank) ? eSearchDbFieldsFlags.TextWithBlank : eSearchDbFieldsFlags.None)
-                         | (parameter.Filter.HasFlag(SearchParameter.eFilter.SearchFields) ? eSearchDbFieldsFlags.SearchFields : eSearchDbFieldsFlags.None);
+                    eSearchDbFieldsFlags flags = (parameter.Filter.HasFlag(SearchParameter.eFilter.Name) ? eSearchDbFieldsFlags.Name : eSearchDbFieldsFlags.None)
+                         | (parameter.Filter.HasFlag(SearchParameter.eFilter.Info) ? eSearchDbFieldsFlags.Info : eSearchDbFieldsFlags.None)
+                         | (parameter.Filter.HasFlag(SearchParameter.eFilter.NoOnlineMaps) ? eSearchDbFieldsFlags.NoOnlineMaps : eSearchDbFieldsFlags.None);
 
                     /* New search */
-                    if (parameter.What.HasFlag(SearchParameter.eWhat.Coordinate))
+                    if (parameter.What.HasFlag(SearchParameter.eWhat.Coordinates))
                     {
                         Coordinate where = null;
 
@@ -400,29 +421,29 @@ namespace QvxAppShared.Search
                         {
                             // A three-word address only queues a job and does not return.
                             // Database, portal and vector map jobs are still added below.
-                            search.AddPortalSearch(eSearchWhere.What3Word, text, c, radius, null, null);
+                            search.AddPortalSearch(eSearchWhere.What3WordsForward, text, c, radius, null, null);
                         }
                         else
                         if (!needWhitespace)
                         {
                             /* convert text to Coordinate and center on this location (no other searchs) */
-                            if (Coordinatesystems.TryParse(text, out where))
+                            if (Coordinatesystems.TryParse(text, ref where))
                             {
                                 // A parsed coordinate centers the map and sets the cursor, then
                                 // returns at once. No database, portal or vector map search runs,
                                 // and the result list is left as it was.
                                 QvxApp.MapsManager.Active._mapControlQvm3.Center = where; // center mapcontrol
                                 QvxApp.MapsManager.Active._mapControlQvm3.CursorLocation = where; // cursor in mapcontrol anzeigen
-                                _status.ReportProgress(StringTable.wrl3(172358) + Units.ToStringCoo(where), eReportStatus.Standard);
-                                return SearchParameter.eSearchResult.FoundResult;
+                                _status.ReportProgress(StringTable.wrl3(172358) + Units.ToStringCoo(where), eReportStatus.Info);
+                                return SearchParameter.eSearchResult.Ok;
                             }
 
-                            // This applies only when Coordinate is the only What flag. With other
+                            // This applies only when Coordinates is the only What flag. With other
                             // flags set, a failed parse falls through to the other searches.
-                            if (parameter.What == SearchParameter.eWhat.Coordinate)
+                            if (parameter.What == SearchParameter.eWhat.Coordinates)
                             {
-                                _status.ReportProgress(StringTable.wrl3(172378), eReportStatus.Standard);
-                                return SearchParameter.eSearchResult.FoundNothing;
+                                _status.ReportProgress(StringTable.wrl3(172378), eReportStatus.Info);
+                                return SearchParameter.eSearchResult.InsufficentParameter;
                             }
                         }
                     }
@@ -435,25 +456,25 @@ namespace QvxAppShared.Search
                     {
                         // The status suffix prefers the current category over the current
                         // database, and is empty when neither applies.
-                        info = parameter.Where.HasFlag(SearchParameter.eWhere.CurrentCategorie) && _currCatid != 0 ? StringTable.wrl3(172478) + _currTableName :
-                                 parameter.Where.HasFlag(SearchParameter.eWhere.CurrentDatabase) && _currDb != null ? StringTable.wrl3(172478) + _currDbName : "";
+                        info = parameter.Where.HasFlag(SearchParameter.eWhere.TableCurrent) && _currCatid != 0 ? StringTable.wrl3(172478) + _currTableName :
+                                 parameter.Where.HasFlag(SearchParameter.eWhere.DbCurrent) && _currDb != null ? StringTable.wrl3(172478) + _currDbName : "";
 
                         List<ViewModel> allDbs = await QvxApp.ConnectionManager.Oum(parameter.Where, _currDb);
-                        // The favorites filter takes priority over the category filter, which is a
+                        // The deleted-objects filter takes priority over the category filter, which is a
                         // fixed prefix plus the category id.
-                        search.AddDatabaseSearch(allDbs, text, parameter.Filter.HasFlag(SearchParameter.eFilter.DBOnlyFavo) ? StringTable.wrl3(172506) :
-                                                                                  parameter.Where.HasFlag(SearchParameter.eWhere.CurrentCategorie) && _currCatid != 0 ? StringTable.wrl3(172490) + _currCatid.ToString() : "",
+                        search.AddDatabaseSearch(allDbs, text, parameter.Filter.HasFlag(SearchParameter.eFilter.DeletedObjects) ? StringTable.wrl3(172506) :
+                                                                                  parameter.Where.HasFlag(SearchParameter.eWhere.TableCurrent) && _currCatid != 0 ? StringTable.wrl3(172490) + _currCatid.ToString() : "",
                                                                                        c,
                                                                                        (eSearchInWhichDbs)(
-                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.OnlyMarked) ? eSearchInWhichDbs.Marked : 0) |
-                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.IcoMarks) ? eSearchInWhichDbs.IcoMarks : 0) |
-                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.WpMarks) ? eSearchInWhichDbs.WpMarks : 0) |
-                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.TrackMarks) ? eSearchInWhichDbs.TrackMarks : 0) |
-                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.OnlyFavorites) ? eSearchInWhichDbs.OnlyFavorites : 0) |
-                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.KeyCategorie) ? eSearchInWhichDbs.KeyCategorie : 0) |
-                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.PoiMarks) ? eSearchInWhichDbs.PoiMarks : 0) |
-                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.TourMarks) ? eSearchInWhichDbs.TourMarks : 0) |
-                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.CustomMarks) ? eSearchInWhichDbs.RegionMarks : 0)
+                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.Maps) ? eSearchInWhichDbs.Maps : 0) |
+                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.Waypoints) ? eSearchInWhichDbs.mywaypoints : 0) |
+                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.Tracks) ? eSearchInWhichDbs.Tracks : 0) |
+                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.Routes) ? eSearchInWhichDbs.Calctracks : 0) |
+                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.Tables) ? eSearchInWhichDbs.Tables : 0) |
+                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.Dbs) ? eSearchInWhichDbs.SQLDBsAndVectorMaps : 0) |
+                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.Drawings) ? eSearchInWhichDbs.drawings : 0) |
+                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.Photos) ? eSearchInWhichDbs.Bilder : 0) |
+                                                                                           (parameter.What.HasFlag(SearchParameter.eWhat.Projects) ? eSearchInWhichDbs.Projekte : 0)
                                                                                        ),
 
                                                                                       flags,
@@ -465,12 +486,12 @@ namespace QvxAppShared.Search
 
                     #region Content Portal
 
-                    // This is the same portal condition as in RunLocalSearch: a portal, tour or
-                    // track flag, plus the account check for the chosen scope.
-                    if ((parameter.What.HasFlag(SearchParameter.eWhat.PortalOn) || parameter.What.HasFlag(SearchParameter.eWhat.Tour) || parameter.What.HasFlag(SearchParameter.eWhat.Track)) &&
+                    // This is the same portal condition as in RunLocalSearch: a place, tour or
+                    // POI flag, plus the account check for the chosen scope.
+                    if ((parameter.What.HasFlag(SearchParameter.eWhat.PlaceOrAddress) || parameter.What.HasFlag(SearchParameter.eWhat.Tours) || parameter.What.HasFlag(SearchParameter.eWhat.Pois)) &&
                         QvxApp.AccountManager.zBW(WhereScopeResolver.ra5(parameter.Where)))
                     {
-                        bool isMultiSearch = parameter.Filter.HasFlag(SearchParameter.eFilter.PfMultiSearch);
+                        bool isMultiSearch = parameter.Filter.HasFlag(SearchParameter.eFilter.MultiAddressCommaSep);
                         // Portal multi search splits on commas and drops empty entries without
                         // trimming, so "a,,b" gives the jobs "a" and "b", while "a, b" gives "a"
                         // and " b".
@@ -495,9 +516,9 @@ namespace QvxAppShared.Search
                     #endregion content portal
 
                     #region VectorMaps
-                    if (parameter.Where.HasFlag(SearchParameter.eWhere.VectorMaps))
+                    if (parameter.Where.HasFlag(SearchParameter.eWhere.QmvCurrent))
                     {
-                        foreach (MapEx quell in QvxApp.MapsManager.Active._mapControlQvm3.GetLoadedMarks(EnumsConsts.eDatatypes.MapTourKml))
+                        foreach (MapEx quell in QvxApp.MapsManager.Active._mapControlQvm3.GetLoadedMarks(EnumsConsts.eDatatypes.Map))
                         {
                             // Hidden maps and maps without vector data are skipped.
                             if (quell.Hidden || quell.VectorMap == null)
@@ -529,30 +550,30 @@ namespace QvxAppShared.Search
                         _resultList.Ti6(AppResources.NaviDistance, radius > 0);
                         FillResultList();
 
-                        _status.ReportProgress(_results.Status + StringTable.wrl3(1304) + info, eReportStatus.Success);
+                        _status.ReportProgress(_results.Status + StringTable.wrl3(1304) + info, eReportStatus.Done);
                         if (string.IsNullOrEmpty(parameter.TextToSearch))
                         {
                             _options._searchterm.KeyUp += OnSearchtermKeyUp;
                         }
-                        return SearchParameter.eSearchResult.FoundResult;
+                        return SearchParameter.eSearchResult.Ok;
                     }
 
                     // Not found, but search was successfull
                     if (search.CountJobs == 0)
                     {
-                        _status.ReportProgress(StringTable.wrl3(172528), eReportStatus.Success);
-                        return SearchParameter.eSearchResult.FoundNothing;
+                        _status.ReportProgress(StringTable.wrl3(172528), eReportStatus.Done);
+                        return SearchParameter.eSearchResult.InsufficentParameter;
                     }
 
                     // search completed otherwise
-                    _status.ReportProgress(_results.Status + (string.IsNullOrEmpty(_results.Suffix) ? "" : StringTable.wrl3(5766) + _results.Suffix.Trim()) + info, eReportStatus.Success);
-                    return SearchParameter.eSearchResult.NoResult;
+                    _status.ReportProgress(_results.Status + (string.IsNullOrEmpty(_results.Suffix) ? "" : StringTable.wrl3(5766) + _results.Suffix.Trim()) + info, eReportStatus.Done);
+                    return SearchParameter.eSearchResult.NoResults;
                 }
             }
             catch (Exception)
             {
             }
-            return SearchParameter.eSearchResult.NoResult;
+            return SearchParameter.eSearchResult.NoResults;
         }
         #endregion search
         private void OnSearchtermKeyUp(object sender, KeyEventArgs e)

@@ -1,0 +1,15 @@
+using Eto.Forms;
+
+namespace QvxAppShared.UI.Controls
+{
+    public class ContextMenuEx : ContextMenu
+    {
+        /// <summary>
+        /// Opens the menu at the control.
+        /// </summary>
+        public void tcc(Control control)
+        {
+            Show(control);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace QvxAppShared.UI
+{
+    /// <summary>
+    /// A control of the program's own.
+    /// </summary>
+    public interface IControl
+    {
+    }
+}

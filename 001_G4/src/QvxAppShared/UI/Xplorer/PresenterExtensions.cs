@@ -1,0 +1,26 @@
+using Eto.Forms;
+using LanraVia.Localization;
+
+namespace QvxAppShared.UI.Xplorer
+{
+    public static class PresenterExtensions
+    {
+        /// <summary>
+        /// A text column with id and header; toolTip is shown over the header.
+        /// </summary>
+        public static PresenterGridColumn oin(string id, string header, string toolTip, TextAlignment alignment = TextAlignment.Left)
+        {
+            return new PresenterGridColumn(id, header, alignment) { HeaderToolTip = toolTip };
+        }
+
+        /// <summary>
+        /// The mark's name.
+        /// </summary>
+        public static PresenterGridColumn ImageTextIconNameStatusColumn => new PresenterGridColumn(nameof(AppResources.Name), AppResources.Name, TextAlignment.Left);
+
+        /// <summary>
+        /// The date of the mark.
+        /// </summary>
+        public static PresenterGridColumn DateDeletedColumn => new PresenterGridColumn(nameof(AppResources.TextDeletedAt), AppResources.TextDeletedAt, TextAlignment.Left);
+    }
+}
