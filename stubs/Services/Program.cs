@@ -1,0 +1,86 @@
+// Stand-in for the account and licence service, which can't be had: a small HTTP program on a
+// loopback address. Sign-in checks e-mail and password and hands out client and device ids; every
+// licence operation is refused, with the reason as the answer's text.
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Hosting;
+using System.IO;
+using System.Threading.Tasks;
+
+namespace Services
+{
+    public static class Program
+    {
+        /// <summary>
+        /// dotnet run --project stubs/Services --urls http://127.0.0.1:7031
+        /// </summary>
+        public static void Main(string[] args)
+        {
+            Start(args).WaitForShutdown();
+        }
+
+        /// <summary>
+        /// Starts the service on the --urls given; with port 0 it takes a free port, which the
+        /// answer's Urls name.
+        /// </summary>
+        public static WebApplication Start(string[] args)
+        {
+            var app = WebApplication.Create(args);
+            var accounts = new Accounts();
+            app.Run(context => Answer(context, accounts));
+            app.Start();
+            return app;
+        }
+
+        /// <summary>
+        /// One route for each operation (POST, a JSON body shaped like the program's User).
+        /// </summary>
+        static async Task Answer(HttpContext context, Accounts accounts)
+        {
+            var body = await new StreamReader(context.Request.Body).ReadToEndAsync();
+            switch (context.Request.Path.Value.Trim('/'))
+            {
+                case "signin":
+                    var (status, text) = accounts.SignIn(body);
+                    await Reply(context, status, text);
+                    break;
+                case "modules":
+                    await Refuse(context, "the account's module list");
+                    break;
+                case "demo":
+                    await Refuse(context, "the demo activation");
+                    break;
+                case "activate":
+                    await Refuse(context, "the activation of modules");
+                    break;
+                case "deactivate":
+                    await Refuse(context, "the deactivation of modules");
+                    break;
+                case "deactivate-all":
+                    await Refuse(context, "the deactivation on all devices");
+                    break;
+                case "import":
+                    await Refuse(context, "the import of serial numbers");
+                    break;
+                case "bugreport":
+                    System.Console.Error.WriteLine("Bug report " + context.Request.Query["subject"] + ":\n" + body);
+                    await Reply(context, 200, "");
+                    break;
+                default:
+                    await Reply(context, 404, "No such route.");
+                    break;
+            }
+        }
+
+        static Task Refuse(HttpContext context, string what)
+        {
+            return Reply(context, 403, "The licence service refuses " + what + ": this stand-in for it grants no licences.");
+        }
+
+        static Task Reply(HttpContext context, int status, string text)
+        {
+            context.Response.StatusCode = status;
+            return context.Response.WriteAsync(text);
+        }
+    }
+}
