@@ -13,6 +13,10 @@ namespace QvxAppShared
         {
             public bool SendBugReports { get; set; }
             public bool AutomaticCheckForNewModules { get; set; } = true;
+            /// <summary>
+            /// The account and licence service (stubs/Services stands in for it on this machine).
+            /// </summary>
+            public string AccountServiceUrl { get; set; } = "http://127.0.0.1:7031/";
         }
 
         public GeneralSettings General { get; set; } = new GeneralSettings();
