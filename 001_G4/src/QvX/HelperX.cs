@@ -1,4 +1,6 @@
 using Newtonsoft.Json;
+using System;
+using System.Reflection;
 
 namespace QvX
 {
@@ -13,6 +15,24 @@ namespace QvX
             if (string.IsNullOrEmpty(text))
                 return;
             str = string.IsNullOrEmpty(str) ? text : str + separator + text;
+        }
+
+        /// <summary>
+        /// The assembly's version with a blank before it, to follow a title.
+        /// </summary>
+        public static string GetAssemblyVersion(Assembly assembly)
+        {
+            return " " + assembly.GetName().Version;
+        }
+
+        /// <summary>
+        /// The exception's message, or all of it with the stack trace, and the extra text below.
+        /// </summary>
+        public static string CreateExeptionMessage(Exception ex, bool withStackTrace, string extra)
+        {
+            var text = withStackTrace ? ex.ToString() : ex.Message;
+            AddToString(ref text, Environment.NewLine, extra);
+            return text;
         }
 
         public static T DeserialiseJsonString<T>(this string s)

@@ -9,7 +9,9 @@ using QvX.User;
 using QvxAppShared;
 using QvxAppShared.Settings.Controls;
 using QvxAppShared.UI;
-using QvxUserShared.User;
+using QvxUserShared;
+using static QvxUserShared.User;
+using ModuleLicence = G4.H0V;
 
 namespace QvxAccount
 {
@@ -222,7 +224,7 @@ namespace QvxAccount
 			UpdateGui = busy => Application.Instance.Invoke(() =>
 			{
 				QvxApp.AccountManager.AnzahlNeuerModule();
-				Bdemo.Visible = QvxApp.ActualVersion is DemoVersion;
+				Bdemo.Visible = QvxApp.ActualVersion is G4.laR;
 				Bdemo.Enabled = !busy;
 				LiveInfoLabel.Text = QvxApp.AccountManager.GetStatusText();
 			});
@@ -334,7 +336,7 @@ namespace QvxAccount
 					// A non-short-circuit & is used, so IsOk is evaluated even while busy; the
 					// result is the same as with &&.
 					Bverify.Enabled = !busy & QvxApp.AccountManager.GetAuthentification().IsOk;
-					Bdemo.Visible = QvxApp.ActualVersion is DemoVersion;
+					Bdemo.Visible = QvxApp.ActualVersion is G4.laR;
 					Bdemo.Enabled = !busy;
 					LiveInfoLabel.Text = QvxApp.AccountManager.GetStatusText();
 				});
@@ -370,7 +372,7 @@ namespace QvxAccount
 							DeactivateButton.ReportProgress("", eReportStatus.Processing, 0);
 							// Only activated non-demo modules are sent; demo licences are left
 							// untouched by the per-device deactivation.
-							var modules = QvxApp.AccountManager.GetAccountData().Modules.Where(m => m.ActivationStatus == ModuleActivationStatus.Activated && !m.IsDemo()).ToList();
+							var modules = QvxApp.AccountManager.GetAccountData().Modules.Where(m => m.ActivationStatus == ModuleActivationStatus.Activated && !m.cMI()).ToList();
 							await QvxApp.AccountManager.DeactivateModulesAsync(modules);
 							CheckIfAccountdatachanged();
 							DeactivateButton.ReportProgress("", eReportStatus.Ok, 0);
@@ -511,7 +513,7 @@ namespace QvxAccount
 							// FoundModules unchanged.
 							if (account.Verified)
 							{
-								FoundModules = account.Modules.Where(m => ArticleInfo.IsImportable(m.QvArticleNo)).ToList();
+								FoundModules = account.Modules.Where(m => ArticleNumberHelper.IsImportable(m.QvArticleNo)).ToList();
 								FoundModules.ForEach(m => m.OrderStatus = "Import");
 							}
 						});
@@ -595,7 +597,7 @@ namespace QvxAccount
 			{
 				try
 				{
-					var a = ArticleInfo.GetArticleName(Articlenumber.Text);
+					var a = ArticleNumberHelper.GetArticleName(Articlenumber.Text);
 					TemplateLabelForCode.Text = a;
 					// Import needs a verified account, a known article name and a serial that
 					// passes SerialNumber.IsValid.

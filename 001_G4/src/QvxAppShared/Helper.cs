@@ -1,4 +1,5 @@
 using Eto.Forms;
+using System;
 using System.Diagnostics;
 
 namespace QvxAppShared
@@ -24,6 +25,15 @@ namespace QvxAppShared
         public static void ShowMessage(string text, MessageBoxType type)
         {
             MessageBox.Show(text, type);
+        }
+
+        /// <summary>
+        /// Tells the user what went wrong, unless silent.
+        /// </summary>
+        public static void ReportBug(Exception ex, bool silent, Control parent)
+        {
+            if (!silent)
+                MessageBox.Show(parent, ex.Message, MessageBoxType.Error);
         }
 
         public static void OpenUrl(string url)

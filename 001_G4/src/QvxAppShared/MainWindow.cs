@@ -1,5 +1,7 @@
 using Eto.Drawing;
 using Eto.Forms;
+using LanraVia.Localization;
+using QvxAccount;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,6 +27,14 @@ namespace QvxAppShared
             Size = new Size(1200, 800);
             Menu = new MenuBar
             {
+                Items =
+                {
+                    new ButtonMenuItem
+                    {
+                        Text = AppResources.TextAccount,
+                        Items = { new ButtonMenuItem((s, e) => Ado.OpenAccountDialog()) { Text = AppResources.AccountManage + "..." } },
+                    },
+                },
                 QuitItem = new Command((s, e) => Application.Instance.Quit()) { MenuText = "Quit" },
             };
             Content = new TableLayout(new TableRow(
