@@ -4,6 +4,7 @@
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Hosting;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 
@@ -33,6 +34,19 @@ namespace Services
         }
 
         /// <summary>
+        /// The licence operations by route, each refused always.
+        /// </summary>
+        static readonly Dictionary<string, string> LicenceOperations = new Dictionary<string, string>
+        {
+            ["modules"] = "the account's module list",
+            ["demo"] = "the demo activation",
+            ["activate"] = "the activation of modules",
+            ["deactivate"] = "the deactivation of modules",
+            ["deactivate-all"] = "the deactivation on all devices",
+            ["import"] = "the import of serial numbers",
+        };
+
+        /// <summary>
         /// One route for each operation (POST, a JSON body shaped like the program's User).
         /// </summary>
         static async Task Answer(HttpContext context, Accounts accounts)
@@ -44,23 +58,8 @@ namespace Services
                     var (status, text) = accounts.SignIn(body);
                     await Reply(context, status, text);
                     break;
-                case "modules":
-                    await Refuse(context, "the account's module list");
-                    break;
-                case "demo":
-                    await Refuse(context, "the demo activation");
-                    break;
-                case "activate":
-                    await Refuse(context, "the activation of modules");
-                    break;
-                case "deactivate":
-                    await Refuse(context, "the deactivation of modules");
-                    break;
-                case "deactivate-all":
-                    await Refuse(context, "the deactivation on all devices");
-                    break;
-                case "import":
-                    await Refuse(context, "the import of serial numbers");
+                case var operation when LicenceOperations.ContainsKey(operation):
+                    await Reply(context, 403, "The licence service refuses " + LicenceOperations[operation] + ": this stand-in for it grants no licences.");
                     break;
                 case "bugreport":
                     System.Console.Error.WriteLine("Bug report " + context.Request.Query["subject"] + ":\n" + body);
@@ -70,11 +69,6 @@ namespace Services
                     await Reply(context, 404, "No such route.");
                     break;
             }
-        }
-
-        static Task Refuse(HttpContext context, string what)
-        {
-            return Reply(context, 403, "The licence service refuses " + what + ": this stand-in for it grants no licences.");
         }
 
         static Task Reply(HttpContext context, int status, string text)
