@@ -1,4 +1,5 @@
 using G4;
+using LanraVia.Localization;
 using QvX;
 using QvX.User;
 using QvxUserShared;
@@ -62,7 +63,7 @@ namespace QvxAppShared
         /// </summary>
         public string GetStatusText()
         {
-            var text = ActiveAccount.Verified ? ActiveAccount.Clientname + " (" + ActiveAccount.WebKundenId() + ")" : LanraVia.Localization.AppResources.AccountVerifyHint1;
+            var text = ActiveAccount.Verified ? ActiveAccount.Clientname + " (" + ActiveAccount.WebKundenId() + ")" : AppResources.AccountVerifyHint1;
             HelperX.AddToString(ref text, Environment.NewLine, status);
             return text;
         }

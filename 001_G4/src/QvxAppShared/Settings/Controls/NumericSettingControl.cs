@@ -1,6 +1,6 @@
 using Eto.Forms;
-using QvxAppShared.UI;
 using Newtonsoft.Json;
+using QvxAppShared.UI;
 using System;
 using System.Linq;
 using System.Reflection;
@@ -8,10 +8,10 @@ using System.Reflection;
 namespace QvxAppShared.Settings.Controls
 {
     /// <summary>
-    /// A label and a text field bound to the setting of the target named by key (the property's
-    /// name or its JSON key). Each edit is written to the target at once, then ValueChangedAction
-    /// is told the control and the new value. The places after the point (decimals) are for
-    /// numbers; the settings shown so far are texts.
+    /// A label and a text field bound to the target's property whose JSON key is key. Each edit
+    /// is written to the target at once, then ValueChangedAction is told the control and the new
+    /// value. Its callers show texts, so decimals (the places after the point of a number) is not
+    /// used.
     /// </summary>
     public class NumericSettingControl<T> : Panel
     {
@@ -19,7 +19,7 @@ namespace QvxAppShared.Settings.Controls
 
         public NumericSettingControl(string label, object target, string key, int decimals, int labelWidth, int valueWidth, bool password)
         {
-            var property = target.GetType().GetProperties().First(p => p.Name == key || p.GetCustomAttribute<JsonPropertyAttribute>()?.PropertyName == key);
+            var property = target.GetType().GetProperties().First(p => p.GetCustomAttribute<JsonPropertyAttribute>()?.PropertyName == key);
             TextControl field = password ? new PasswordBox() : new TextBox();
             field.Width = valueWidth;
             field.Text = Convert.ToString(property.GetValue(target));
