@@ -15,6 +15,10 @@ namespace QvxAppShared
         {
             public bool SendBugReports { get; set; }
             public bool AutomaticCheckForNewModules { get; set; } = true;
+            /// <summary>
+            /// The account and licence service (stubs/Services stands in for it on this machine).
+            /// </summary>
+            public string AccountServiceUrl { get; set; } = "http://127.0.0.1:7031/";
         }
 
         public GeneralSettings General { get; set; } = new GeneralSettings();
@@ -29,7 +33,7 @@ namespace QvxAppShared
             /// <summary>
             /// The what3words lookup service.
             /// </summary>
-            public string What3WordsUrl { get; set; } = "http://127.0.0.1:5080/what3words";
+            public string What3WordsUrl { get; set; } = "http://127.0.0.1:7031/what3words";
         }
 
         public SearchSettings Search { get; set; } = new SearchSettings();
