@@ -55,7 +55,7 @@ namespace LanraVia.Search
                     var args = new List<object>(types);
                     if (fields.HasFlag(eSearchDbFieldsFlags.NoOnlineMaps))
                     {
-                        conditions.Add("NOT (type = ? AND source LIKE 'http%')");
+                        conditions.Add("NOT (type = ? AND IFNULL(source, '') LIKE 'http%')");
                         args.Add((int)EnumsConsts.eDatatypes.Map);
                     }
                     conditions.Add(string.IsNullOrEmpty(select) ? "deleted=0" : select.Contains("deleted") ? select : "deleted=0 AND " + select);
@@ -145,7 +145,7 @@ namespace LanraVia.Search
                     return result;
                 }
                 JObject found = JObject.Parse(answer.ResultAsString);
-                var mark = new Waypoint { Datatype = EnumsConsts.eDatatypes.Waypoints, Name = text, Lat = (double)found["coordinates"]["lat"], Lon = (double)found["coordinates"]["lng"], Source = url };
+                var mark = new Waypoint { Name = text, Lat = (double)found["coordinates"]["lat"], Lon = (double)found["coordinates"]["lng"], Source = url };
                 result.Marks.Add(new WaypointEx(mark, null));
                 return result;
             });

@@ -18,6 +18,6 @@ namespace QvX.Db
         /// <summary>
         /// The point as a waypoint, the form the result list and the commands work with.
         /// </summary>
-        public Waypoint ToWp => new Waypoint { Datatype = EnumsConsts.eDatatypes.Waypoints, Name = Name, Info = Info, Lat = Lat, Lon = Lon, Source = Source };
+        public Waypoint ToWp => new Waypoint { Name = Name, Info = Info, Lat = Lat, Lon = Lon, Source = Source };
     }
 }

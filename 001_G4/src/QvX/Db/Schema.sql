@@ -4,7 +4,7 @@
 -- Categories: the tables of the database, in a tree (idcat is the parent, 0 for none).
 CREATE TABLE IF NOT EXISTS categories (
     id INTEGER PRIMARY KEY AUTOINCREMENT,
-    name TEXT NOT NULL DEFAULT '',
+    name TEXT DEFAULT '',
     idcat INTEGER NOT NULL DEFAULT 0
 );
 
@@ -14,20 +14,20 @@ CREATE TABLE IF NOT EXISTS categories (
 CREATE TABLE IF NOT EXISTS marks (
     id INTEGER PRIMARY KEY AUTOINCREMENT,
     type INTEGER NOT NULL DEFAULT 3,
-    name TEXT NOT NULL DEFAULT '',
-    info TEXT NOT NULL DEFAULT '',
+    name TEXT DEFAULT '',
+    info TEXT DEFAULT '',
     lat REAL NOT NULL DEFAULT 0,
     lon REAL NOT NULL DEFAULT 0,
     idcat INTEGER NOT NULL DEFAULT 0,
     deleted INTEGER NOT NULL DEFAULT 0,
     datetime TEXT,
-    source TEXT NOT NULL DEFAULT ''
+    source TEXT DEFAULT ''
 );
 
 -- Addresses: the map cursor looks up the nearest one (name is the address text).
 CREATE TABLE IF NOT EXISTS addresses (
     id INTEGER PRIMARY KEY AUTOINCREMENT,
-    name TEXT NOT NULL DEFAULT '',
+    name TEXT DEFAULT '',
     lat REAL NOT NULL DEFAULT 0,
     lon REAL NOT NULL DEFAULT 0
 );

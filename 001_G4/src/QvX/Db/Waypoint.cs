@@ -18,7 +18,7 @@ namespace QvX.Db
         /// What kind of mark the row is: waypoint, track, map and so on.
         /// </summary>
         [Column("type")]
-        public EnumsConsts.eDatatypes Datatype { get; set; }
+        public EnumsConsts.eDatatypes Datatype { get; set; } = EnumsConsts.eDatatypes.Waypoints;
 
         public string Name { get; set; }
 

@@ -460,8 +460,8 @@ namespace QvxAppShared.Search
                                  parameter.Where.HasFlag(SearchParameter.eWhere.DbCurrent) && _currDb != null ? StringTable.wrl3(172478) + _currDbName : "";
 
                         List<ViewModel> allDbs = await QvxApp.ConnectionManager.Oum(parameter.Where, _currDb);
-                        // The deleted-objects filter takes priority over the category filter, which is a
-                        // fixed prefix plus the category id.
+                        // The deleted-objects filter takes priority over the category filter, which is
+                        // a fixed prefix plus the category id.
                         search.AddDatabaseSearch(allDbs, text, parameter.Filter.HasFlag(SearchParameter.eFilter.DeletedObjects) ? StringTable.wrl3(172506) :
                                                                                   parameter.Where.HasFlag(SearchParameter.eWhere.TableCurrent) && _currCatid != 0 ? StringTable.wrl3(172490) + _currCatid.ToString() : "",
                                                                                        c,
