@@ -53,6 +53,7 @@ namespace DrasaZaX.Tests
             Assert.False(QvxApp.ActualVersion.Supports(Installation.Search));
             Assert.Equal("DrasaZa X", QvxApp.MainWindow.Title);
             Assert.Same(QvxApp.MainWindow, Application.Instance.MainForm);
+            Assert.Contains(QvxApp.MainWindow.Menu.Items, m => m.Text == "View");
         }
 
         [Fact]

@@ -3,6 +3,8 @@ using Eto.Forms;
 using LanraVia.Localization;
 using QvxAccount;
 using QvxAppShared.Search;
+using QvxUserShared;
+using QvxUserShared.QvxPremium;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,6 +28,9 @@ namespace QvxAppShared
         public MainWindow()
         {
             Size = new Size(1200, 800);
+            var search = new ProtectedCommand { Allowed = Installation.Search, MenuText = AppResources.TextSearch };
+            search.Executed += (s, e) => MultiSearchControl.SetVisible(!SearchCheckButton.Checked);
+            PPQDeModuleBoard.Add(search);
             Menu = new MenuBar
             {
                 Items =
@@ -35,6 +40,7 @@ namespace QvxAppShared
                         Text = AppResources.TextAccount,
                         Items = { new ButtonMenuItem((s, e) => Ado.OpenAccountDialog()) { Text = AppResources.AccountManage + "..." } },
                     },
+                    new ButtonMenuItem { Text = "View", Items = { search } },
                 },
                 QuitItem = new Command((s, e) => Application.Instance.Quit()) { MenuText = "Quit" },
             };
