@@ -65,7 +65,7 @@ namespace DrasaZaX.Tests
             var map = MapSourceFactory.MLQ(MakeMap(200, 100, "0.01\n0\n0\n-0.01\n8\n47\n"), null);
             var mapControl = (MapControl)QvxApp.MapsManager.Active._mapControlQvm3;
             var layer = new MapLayer(new MapEx { Mark = map });
-            mapControl.MapLayers.Add(layer);
+            mapControl.LoadedMaps.Add(layer);
             var panel = new CalibrationControl();
             var content = (Container)panel.BuildLayout(true);
             panel.SetMapEx(new MapEx { Mark = map });
@@ -104,7 +104,7 @@ namespace DrasaZaX.Tests
             {
                 Eto.Platform.Instance.Add(oldHandlers.Item1);
                 Eto.Platform.Instance.Add(oldHandlers.Item2);
-                mapControl.MapLayers.Remove(layer);
+                mapControl.LoadedMaps.Remove(layer);
             }
         }
 

@@ -1,11 +1,13 @@
 // Stand-in: the program's map renderer can't be had here. This map view keeps the centre, the
-// cursor location and the visible area that are set on it, and draws nothing.
-using System;
-using System.Collections.Generic;
+// cursor location, the visible area and the loaded maps that are set on it, and draws nothing.
 using Eto.Forms;
+using QvX.Db;
 using QvX.Geo;
 using QvX.Maps;
 using QvX.Maps.Projection;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace QvxAppShared.Maps
 {
@@ -16,9 +18,14 @@ namespace QvxAppShared.Maps
         public LocationArea CurrentVisibleMapDetail { get; set; }
 
         /// <summary>
-        /// The maps loaded in this view.
+        /// The maps loaded in the view, each shown by its layer.
         /// </summary>
-        public List<Imaging.MapLayer> MapLayers { get; } = new List<Imaging.MapLayer>();
+        public List<Imaging.MapLayer> LoadedMaps { get; } = new List<Imaging.MapLayer>();
+
+        public IEnumerable<IMarkEx> GetLoadedMarks(EnumsConsts.eDatatypes kind)
+        {
+            return kind == EnumsConsts.eDatatypes.Map ? LoadedMaps.Select(layer => layer.MarkEx) : Enumerable.Empty<IMarkEx>();
+        }
 
         /// <summary>
         /// What moving the mouse over pixel x, y of a loaded map does: the cursor goes to its

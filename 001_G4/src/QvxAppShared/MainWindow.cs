@@ -1,5 +1,10 @@
 using Eto.Drawing;
 using Eto.Forms;
+using LanraVia.Localization;
+using QvxAccount;
+using QvxAppShared.Search;
+using QvxUserShared;
+using QvxUserShared.QvxPremium;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,13 +28,30 @@ namespace QvxAppShared
         public MainWindow()
         {
             Size = new Size(1200, 800);
+            var search = new ProtectedCommand { Allowed = Installation.Search, MenuText = AppResources.TextSearch };
+            search.Executed += (s, e) => MultiSearchControl.SetVisible(!SearchCheckButton.Checked);
+            PPQDeModuleBoard.Add(search);
             Menu = new MenuBar
             {
+                Items =
+                {
+                    new ButtonMenuItem
+                    {
+                        Text = AppResources.TextAccount,
+                        Items = { new ButtonMenuItem((s, e) => Ado.OpenAccountDialog()) { Text = AppResources.AccountManage + "..." } },
+                    },
+                    new ButtonMenuItem { Text = "View", Items = { search } },
+                },
                 QuitItem = new Command((s, e) => Application.Instance.Quit()) { MenuText = "Quit" },
             };
-            Content = new TableLayout(new TableRow(
-                new TableCell(QvxApp.MapsManager.Active._mapControlQvm3 as Control, true),
-                new TableCell(right)));
+            panels[nameof(MultiSearchControl)] = () => MultiSearchControl.InstanceCreate;
+            SearchCheckButton.Text = AppResources.TextSearch;
+            SearchCheckButton.Click += (s, e) => MultiSearchControl.SetVisible(SearchCheckButton.Checked);
+            Content = new TableLayout(
+                new TableRow(new TableLayout(new TableRow(SearchCheckButton, null))),
+                new TableRow(new TableLayout(new TableRow(
+                    new TableCell(QvxApp.MapsManager.Active._mapControlQvm3 as Control, true),
+                    new TableCell(right)))) { ScaleHeight = true });
             Closed += (s, e) => QvxApp.Settings.Save();
         }
 

@@ -19,7 +19,7 @@ namespace QvxAppShared
         public Imaging.MapLayer e56(MapEx mapex, out IMapControlQvm3 mapControl)
         {
             mapControl = Active._mapControlQvm3;
-            var layer = (mapControl as MapControl).MapLayers.FirstOrDefault(l => l.MarkEx.IsSame(mapex));
+            var layer = (mapControl as MapControl).LoadedMaps.FirstOrDefault(l => l.MarkEx.IsSame(mapex));
             if (layer == null)
                 mapControl = null;
             return layer;

@@ -16,6 +16,11 @@ namespace QvX.Db
         public string Name { get; set; }
 
         /// <summary>
+        /// A map from a file: empty.
+        /// </summary>
+        public string Source => "";
+
+        /// <summary>
         /// The map file.
         /// </summary>
         public string Url { get; set; }

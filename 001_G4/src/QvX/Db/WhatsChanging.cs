@@ -1,10 +1,11 @@
 namespace QvX.Db
 {
     /// <summary>
-    /// What changed on a mark that is shown.
+    /// What of a mark was changed, for the views that show it.
     /// </summary>
     public enum WhatsChanging
     {
+        Name,
         Calpoints,
     }
 }
