@@ -46,15 +46,14 @@ namespace DrasaZaX.Tests
             }
         }
 
-        // A white image of that size, with a world file map.pgw beside it when one is given.
+        // A white image of that size, with the world file map.pgw beside it.
         static string MakeMap(int width, int height, string worldfile)
         {
             var folder = Directory.CreateTempSubdirectory("calib").FullName;
             using (var bitmap = new SKBitmap(width, height))
             using (var data = bitmap.Encode(SKEncodedImageFormat.Png, 100))
                 File.WriteAllBytes(Path.Combine(folder, "map.png"), data.ToArray());
-            if (worldfile != null)
-                File.WriteAllText(Path.Combine(folder, "map.pgw"), worldfile);
+            File.WriteAllText(Path.Combine(folder, "map.pgw"), worldfile);
             return Path.Combine(folder, "map.png");
         }
 
@@ -127,9 +126,9 @@ namespace DrasaZaX.Tests
         [Fact]
         public void WorldfileGivesPointsAtImageCorners()
         {
-            // UTM zone 32N, 2 m a pixel, turned by 1 m a pixel
-            var map = new MapItem { Url = MakeMap(300, 200, null), PixelSize = new Eto.Drawing.Size(300, 200) };
-            var wfile = Path.ChangeExtension(map.Url, ".wld");
+            // grid numbers, 2 m a pixel, turned by 1 m a pixel
+            var map = new MapItem { PixelSize = new Eto.Drawing.Size(300, 200) };
+            var wfile = Path.Combine(Directory.CreateTempSubdirectory("calib").FullName, "map.wld");
             File.WriteAllText(wfile, "2.0\n1.0\n1.0\n-2.0\n500000.0\n5300000.0\n");
 
             Worldfile.ApplyCalPointsFromWorldfile(map, wfile);
