@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -19,28 +18,15 @@ namespace Eto.Mac
 	/// control would (so CheckedChanged, TextChanged, SelectedIndexChanged... fire).
 	/// Subclasses add the few behaviours that Eto's widgets need beyond that (see TryInvoke).
 	/// </summary>
-	public class HeadlessHandler : DispatchProxy, IControlObjectSource
+	public class HeadlessHandler : DispatchProxy
 	{
-		static readonly HashSet<string> trueByDefault = new HashSet<string>
-		{
-			"Enabled", "Visible", "Resizable", "Maximizable", "Minimizable", "Closeable", "ShowInTaskbar",
-			"ShowHeader", "TabStop", "CanFocus", "ShowActivated", "AllowEmptySelection", "QuitIsSupported"
-		};
-
-		static readonly HashSet<string> oneByDefault = new HashSet<string>
-		{
-			"Opacity", "Zoom", "MinimumZoom", "MaximumZoom", "Scale", "RealScale", "LogicalPixelSize",
-			"PointsPerPixel", "Increment", "Interval"
-		};
+		static readonly HashSet<string> trueByDefault = new HashSet<string> { "Enabled", "Visible" };
 
 		// concurrent, since Application.Invoke runs actions on the caller's thread
 		readonly ConcurrentDictionary<string, object> values = new ConcurrentDictionary<string, object>();
 
 		/// <summary>The Eto handler interface this object stands for.</summary>
 		public Type HandlerType { get; private set; }
-
-		/// <summary>There is no native control; the handler stands in for it (Widget.ControlObject).</summary>
-		public virtual object ControlObject => this;
 
 		/// <summary>The widget this handler belongs to (Eto sets it right after creating the handler).</summary>
 		protected Widget Widget => Get<Widget>("Widget");
@@ -57,10 +43,6 @@ namespace Eto.Mac
 			values.TryGetValue(name, out var value) && value is T typed ? typed : fallback;
 
 		protected void Set(string name, object value) => values[name] = value;
-
-		protected void Remove(string name) => values.TryRemove(name, out _);
-
-		protected IEnumerable<string> Names => values.Keys;
 
 		/// <summary>Special behaviour of a subclass; return true when the call was handled.</summary>
 		protected virtual bool TryInvoke(string name, object[] args, out object result)
@@ -79,8 +61,6 @@ namespace Eto.Mac
 				return result;
 
 			var name = method.Name;
-			if (name == "get_ControlObject")
-				return ControlObject;
 			if (name.StartsWith("get_") && args.Length == 0)
 				return GetProperty(name.Substring(4), method.ReturnType);
 			if (name.StartsWith("set_") && args.Length == 1)
@@ -94,12 +74,8 @@ namespace Eto.Mac
 
 		bool IsControl => typeof(Control.IHandler).IsAssignableFrom(HandlerType);
 
-		// Headless: no window chrome, so a control's client size and size are the same.
-		string Canonical(string name) => IsControl && name == "ClientSize" ? "Size" : name;
-
 		object GetProperty(string name, Type type)
 		{
-			name = Canonical(name);
 			if (IsControl && (name == "Width" || name == "Height"))
 			{
 				var size = Get<Size>("Size");
@@ -115,7 +91,6 @@ namespace Eto.Mac
 
 		void SetProperty(string name, Type type, object value)
 		{
-			name = Canonical(name);
 			if (IsControl && (name == "Width" || name == "Height"))
 			{
 				var size = Get<Size>("Size");
@@ -140,32 +115,8 @@ namespace Eto.Mac
 				return name == "ID" ? null : "";
 			if (name == "SelectedIndex" && type == typeof(int))
 				return -1;
-			if (oneByDefault.Contains(name) && (type == typeof(double) || type == typeof(float) || type == typeof(int)))
-				return Convert.ChangeType(1, type);
-			if (name == "MaxValue" && (type == typeof(double) || type == typeof(int)))
-				return type == typeof(double) ? double.MaxValue : (object)100;
-			if (name == "MinValue" && type == typeof(double))
-				return double.MinValue;
-			if (type == typeof(CultureInfo))
-				return CultureInfo.CurrentCulture;
-			if (type == typeof(Font))
-				return SystemFonts.Default();
-			if (type == typeof(ButtonMenuItem))
-				return new ButtonMenuItem(); // MenuBar's application and help menus, always there on a Mac
-			if (type == typeof(Screen))
-				return Screen.PrimaryScreen;
-			if (type == typeof(IMatrix) || type == typeof(IGraphicsPath))
-				return New(type, typeof(HeadlessHandler));
 			if (type == typeof(Task))
-				return Task.CompletedTask;
-			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Task<>))
-			{
-				var resultType = type.GetGenericArguments()[0];
-				var fromResult = typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(resultType);
-				return fromResult.Invoke(null, new[] { resultType.IsValueType ? Activator.CreateInstance(resultType) : null });
-			}
-			if (type.IsArray)
-				return Array.CreateInstance(type.GetElementType(), 0);
+				return Task.CompletedTask; // e.g. Dialog.ShowModalAsync
 			if (type.IsInterface && type.IsGenericType)
 			{
 				var list = typeof(List<>).MakeGenericType(type.GetGenericArguments()[0]);

@@ -10,7 +10,7 @@ namespace Eto.Mac
 {
 	/// <summary>
 	/// Headless "Mac" platform: every handler interface of Eto.Forms gets a <see cref="HeadlessHandler"/>,
-	/// or one of the few subclasses below where Eto's widgets need more than stored values.
+	/// or one of the few subclasses in Handlers.cs where Eto's widgets need more than stored values.
 	/// </summary>
 	public class Platform : Eto.Platform
 	{
@@ -20,18 +20,7 @@ namespace Eto.Mac
 			(typeof(Application.IHandler), typeof(ApplicationHandler)),
 			(typeof(Window.IHandler), typeof(WindowHandler)),
 			(typeof(Grid.IHandler), typeof(GridHandler)),
-			(typeof(TabControl.IHandler), typeof(TabControlHandler)),
-			(typeof(Scrollable.IHandler), typeof(ScrollableHandler)),
-			(typeof(Screen.IScreensHandler), typeof(ScreenHandler)),
-			(typeof(Screen.IHandler), typeof(ScreenHandler)),
 			(typeof(Bitmap.IHandler), typeof(BitmapHandler)),
-			(typeof(IndexedBitmap.IHandler), typeof(BitmapHandler)),
-			(typeof(Icon.IHandler), typeof(IconHandler)),
-			(typeof(IconFrame.IHandler), typeof(IconFrameHandler)),
-			(typeof(Font.IHandler), typeof(FontHandler)),
-			(typeof(FontFamily.IHandler), typeof(FontHandler)),
-			(typeof(Graphics.IHandler), typeof(GraphicsHandler)),
-			(typeof(IDataObject), typeof(DataObjectHandler)), // Clipboard, DataObject
 		};
 
 		public override string ID => "mac64";
