@@ -20,7 +20,7 @@ namespace Eto.Mac
 	/// </summary>
 	public class HeadlessHandler : DispatchProxy
 	{
-		static readonly HashSet<string> trueByDefault = new HashSet<string> { "Enabled", "Visible" };
+		static readonly HashSet<string> trueByDefault = new HashSet<string> { "Enabled", "Visible", "RecurseToChildren" };
 
 		// concurrent, since Application.Invoke runs actions on the caller's thread
 		readonly ConcurrentDictionary<string, object> values = new ConcurrentDictionary<string, object>();
@@ -61,6 +61,8 @@ namespace Eto.Mac
 				return result;
 
 			var name = method.Name;
+			if (name == "get_VisualControls" && Widget is Container container)
+				return container.Controls; // so a shown window loads its children, as a native one does
 			if (name.StartsWith("get_") && args.Length == 0)
 				return GetProperty(name.Substring(4), method.ReturnType);
 			if (name.StartsWith("set_") && args.Length == 1)
