@@ -89,11 +89,11 @@ namespace DrasaZaX.Tests
                 Assert.Equal(8.25, map.Calibration.CalibrationPoints[4].GeoPoint.X);
                 Assert.Equal(50, map.Calibration.CalibrationPoints[4].MapPoint.X);
 
+                grid.SelectedRows = new[] { 4 }; // the new point, as a click on its row
                 mapControl.MoveCursorTo(layer, 25, 50);
-                button(153484).PerformClick(); // set the pixel of the selected, new point
+                button(153484).PerformClick(); // set its pixel
                 Assert.Equal(25, map.Calibration.CalibrationPoints[4].MapPoint.X);
 
-                grid.SelectRow(4);
                 button(15700).PerformClick(); // delete
                 Assert.Equal("Calpoints: 4 points, WGS 84", status.Text);
                 Assert.Equal(4, map.Calibration.CalibrationPoints.Count);
