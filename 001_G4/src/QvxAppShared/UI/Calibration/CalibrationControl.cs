@@ -113,7 +113,7 @@ namespace QvxAppShared.UI.Calibration
             }
         }
 
-        internal void SetMapEx(MapEx mapex)
+        public void SetMapEx(MapEx mapex)
         {
             // A different map always opens read-only.
             if (_mapex?.IsSame(mapex) != true)
