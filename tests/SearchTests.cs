@@ -128,5 +128,16 @@ namespace DrasaZaX.Tests
             Assert.Empty(Search(""));
             Assert.Equal("Please enter a search text.", Status);
         }
+
+        [Fact]
+        public void RadiusAroundTheCursorKeepsNearMarksNearestFirst()
+        {
+            QvxApp.MapsManager.Active._mapControlQvm3.CursorLocation = new Coordinate(47.3, 8.3);
+            Option(AppResources.ResourceManager.GetString("enum_eFilter_Cursor")).Checked = true;
+            Panel.Children.OfType<NumericStepper>().Single().Value = 15000;
+
+            // Bakery lies at the cursor, Mill 13.5 km away, Church St. Anna 27 km.
+            Assert.Equal(new[] { "Bakery", "Mill" }, Search("r"));
+        }
     }
 }

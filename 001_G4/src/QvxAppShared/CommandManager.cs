@@ -108,7 +108,7 @@ namespace QvxAppShared
         void Delete()
         {
             var marks = Selection?.OfType<WaypointEx>().Where(m => m.Viewmodel != null && m.Mark is Waypoint).ToList();
-            if (marks == null || marks.Count == 0 || !Helper.AskYesNo(AppResources.AskDelete, null, MessageBoxDefaultButton.No))
+            if (marks == null || marks.Count == 0 || !Helper.AskYesNo(string.Format(AppResources.AskDelete, string.Join(", ", marks.Select(m => m.Mark.Name))), null, MessageBoxDefaultButton.No))
             {
                 return;
             }
