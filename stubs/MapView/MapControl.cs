@@ -15,7 +15,11 @@ namespace QvxAppShared.Maps
     {
         public Coordinate Center { get; set; }
         public Coordinate CursorLocation { get; set; }
-        public LocationArea CurrentVisibleMapDetail { get; set; }
+
+        /// <summary>
+        /// The whole world until the view is moved.
+        /// </summary>
+        public LocationArea CurrentVisibleMapDetail { get; set; } = new LocationArea(90, -180, -90, 180);
 
         /// <summary>
         /// The maps loaded in the view, each shown by its layer.
