@@ -35,7 +35,9 @@ namespace DrasaZaX.Tests
             return tabs.Pages[index].Children;
         }
 
-        static ButtonWithProgress Button(IEnumerable<Control> tab, string text) => tab.OfType<ButtonWithProgress>().First(b => b.Text == text);
+        static ButtonWithProgress Button(IEnumerable<Control> tab, string text) => tab.OfType<ButtonWithProgress>().First(b => Inner(b).Text == text);
+
+        static Button Inner(ButtonWithProgress button) => button.Children.OfType<Button>().First();
 
         static string Report(ButtonWithProgress button) => button.Children.OfType<Label>().First().Text;
 
@@ -52,7 +54,7 @@ namespace DrasaZaX.Tests
             login[0].Text = email;
             login[1].Text = "secret";
             var verify = Button(tab, AppResources.AccountVerify);
-            verify.PerformClick();
+            Inner(verify).PerformClick();
             WaitFor(() => Report(verify) != "");
             Assert.Equal("OK", Report(verify));
         }
@@ -89,7 +91,7 @@ namespace DrasaZaX.Tests
         {
             var tab = Tab(new Ado(), 0);
             var demo = Button(tab, AppResources.AccountActivateDemo);
-            demo.PerformClick();
+            Inner(demo).PerformClick();
             WaitFor(() => Report(demo) != "");
 
             Assert.Equal("Error", Report(demo));
@@ -119,7 +121,7 @@ namespace DrasaZaX.Tests
             fields[1].Text = "12CD-3M56W-8UP98-9A76N-542EZ";
             Assert.True(button.Enabled);
 
-            button.PerformClick();
+            Inner(button).PerformClick();
             WaitFor(() => import.OfType<Label>().Any(l => l.Text.Contains("refuses the import of serial numbers")));
             Assert.Empty(QvxApp.AccountManager.GetAccountData().Modules);
         }

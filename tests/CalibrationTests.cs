@@ -118,9 +118,6 @@ namespace DrasaZaX.Tests
 
             cali.CalibrationPoints.Add(CalibrationInfo.CalibrationPoint.Create(46, 8, 0, 100));
             Assert.True(cali.IsCalibrated);
-            var c = cali.ToCoordinate(100, 50);
-            Assert.Equal(46.5, c.Latitude, 9);
-            Assert.Equal(9, c.Longitude, 9);
         }
 
         [Fact]

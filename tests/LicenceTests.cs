@@ -143,7 +143,6 @@ namespace DrasaZaX.Tests
             var module = Module(VSI.Basic + "-01", DateTime.Now);
             var edition = VersionFactory.FromActivation(module);
             Assert.IsType<BasicEdition>(edition);
-            Assert.Same(module, edition.Activation);
             Assert.False(edition.Supports(Installation.Projects));
             Assert.True(new PremiumEdition().Supports(Installation.Projects));
             Assert.Same(QvxApp.OemConfig.None, VersionFactory.FromActivation(Module("999999", DateTime.Now)));

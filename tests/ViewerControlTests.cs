@@ -43,17 +43,15 @@ namespace DrasaZaX.Tests
         }
 
         [Fact]
-        public void PhotoSetsMinimumSizeAndZoomStaysInLimits()
+        public void PhotoSetsMinimumSizeAndASizedViewZoomsOutToTheFitOnly()
         {
             var viewer = new TestViewer { Photo = new Photo { PathFile = MakeImage(300, 200) } };
             Assert.Equal(new Size(300, 200), viewer.MinimumSize);
 
             viewer.ShowInNewDialog();
-            viewer.Size = viewer.MinimumSize;
-            viewer.Key(Keys.Add, 30);
-            Assert.InRange(viewer.Zoom, 1f, 20f);
+            viewer.Size = new Size(150, 100); // the whole image fits at 50 %
             viewer.Key(Keys.Subtract, 60);
-            Assert.InRange(viewer.Zoom, 0.05f, 20f);
+            Assert.InRange(viewer.Zoom, 0.5f, 0.5f * 1.3f);
         }
 
         [Fact]

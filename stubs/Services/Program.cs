@@ -1,7 +1,8 @@
 // Stand-in for the account and licence service, which can't be had: a small HTTP program on a
 // loopback address. Sign-in checks e-mail and password and hands out client and device ids; every
 // licence operation is refused, with the reason as the answer's text. It also stands in for the
-// what3words lookup, which knows no words: every lookup answers "not found".
+// what3words lookup, which knows no words: every lookup answers "not found", and for the content
+// portals' place search, which knows no places: every search answers an empty list.
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Hosting;
@@ -64,6 +65,9 @@ namespace Services
                     break;
                 case "what3words/convert-to-coordinates":
                     await Reply(context, 404, "No such what3words address: this stand-in knows no words.");
+                    break;
+                case var path when path.StartsWith("portal/"):
+                    await Reply(context, 200, "[]");
                     break;
                 case "bugreport":
                     System.Console.Error.WriteLine("Bug report " + context.Request.Query["subject"] + ":\n" + body);

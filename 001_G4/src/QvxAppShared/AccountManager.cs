@@ -188,14 +188,14 @@ namespace QvxAppShared
         }
 
         /// <summary>
-        /// Works out the modules' status for this device, takes the edition of the first activated
-        /// module that names one, unexpired ones first (else the None edition), and tells the
-        /// protected commands. True while that edition's licence is valid.
+        /// Works out the modules' status for this device, takes the edition of the first module
+        /// activated here on a valid order that names one, unexpired ones first (else the None
+        /// edition), and tells the protected commands. True while that edition's licence is valid.
         /// </summary>
         public bool CheckLicences()
         {
             H0V.Mn5(ActiveAccount);
-            QvxApp.ActualVersion = ActiveAccount.Modules?.Where(m => m.WMD()).OrderBy(m => m.HMl()).Select(FromModule).FirstOrDefault(v => v != QvxApp.OemConfig.None) ?? QvxApp.OemConfig.None;
+            QvxApp.ActualVersion = ActiveAccount.Modules?.Where(m => m.WMu()).OrderBy(m => m.HMl()).Select(FromModule).FirstOrDefault(v => v != QvxApp.OemConfig.None) ?? QvxApp.OemConfig.None;
             PPQDeModuleBoard.Set(QvxApp.ActualVersion);
             return QvxApp.ActualVersion.Activation?.KM3() == true;
         }

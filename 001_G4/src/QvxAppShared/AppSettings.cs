@@ -34,6 +34,11 @@ namespace QvxAppShared
             /// The what3words lookup service.
             /// </summary>
             public string What3WordsUrl { get; set; } = "http://127.0.0.1:7031/what3words";
+
+            /// <summary>
+            /// The content portals' place search.
+            /// </summary>
+            public string PortalUrl { get; set; } = "http://127.0.0.1:7031/portal";
         }
 
         public SearchSettings Search { get; set; } = new SearchSettings();

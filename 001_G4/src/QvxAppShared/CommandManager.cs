@@ -3,7 +3,7 @@ using LanraVia.Localization;
 using QvX.Db;
 using QvX.Geo;
 using QvxAppShared.Search;
-using QvxAppShared.UI;
+using QvxAppShared.UI.Xplorer.Dialogs;
 using System.IO;
 using System.Linq;
 
@@ -123,22 +123,21 @@ namespace QvxAppShared
         /// <summary>
         /// Asks for a new name of the selected mark and keeps it in its database.
         /// </summary>
-        void Rename()
+        async void Rename()
         {
             WaypointEx selected = Selected;
             if (!(selected?.Mark is Waypoint mark))
             {
                 return;
             }
-            var name = new TextBox { Text = mark.Name };
-            var dialog = new DialogEx(AppResources.RenameText, AppResources.Name, name, null, async () =>
+            string name = await Ask.f6V(AppResources.RenameText, mark.Name);
+            if (name == null)
             {
-                mark.Name = name.Text;
-                selected.Viewmodel?.Connection.Update(mark);
-                await MultiSearchControl.InstanceCreate.UpdateAfterChange(Selection, null, WhatsChanging.Name);
-            });
-            dialog.CreateLayout();
-            dialog.ShowModal();
+                return;
+            }
+            mark.Name = name;
+            selected.Viewmodel?.Connection.Update(mark);
+            await MultiSearchControl.InstanceCreate.UpdateAfterChange(Selection, null, WhatsChanging.Name);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace QvxAppShared
                     QvxApp.MapsManager.Active._mapControlQvm3.CursorLocation = mark.Coordinate;
                 }
             })
-            { MenuText = AppResources.GotoSelection };
+            { MenuText = AppResources.CursorCenter };
         }
 
         /// <summary>

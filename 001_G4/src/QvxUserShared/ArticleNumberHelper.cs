@@ -7,20 +7,17 @@ using System.Linq;
 namespace QvxUserShared
 {
     /// <summary>
-    /// The program's article catalog (ArticleCatalog.json): article number, name, limits and the
-    /// modules an article does not include. Article numbers are compared on their first six
-    /// characters.
+    /// The program's article catalog (ArticleCatalog.json): article number, name, whether it can
+    /// be imported and the modules an article does not include. Article numbers are compared on
+    /// their first six characters.
     /// </summary>
     public static class ArticleNumberHelper
     {
-        public class Article
+        class Article
         {
             public string No { get; set; }
             public string Name { get; set; }
             public bool Importable { get; set; }
-            public int MaxCountDbs { get; set; }
-            public int MaxCountMapCollections { get; set; }
-            public int MaxCountSearchEngines { get; set; }
             public List<Installation> Blocked { get; set; } = new List<Installation>();
         }
 
@@ -46,7 +43,7 @@ namespace QvxUserShared
             return a.Substring(0, 6) == b.Substring(0, 6);
         }
 
-        public static Article Find(string articleNo) => Catalog.FirstOrDefault(a => IsSame(a.No, articleNo));
+        static Article Find(string articleNo) => Catalog.FirstOrDefault(a => IsSame(a.No, articleNo));
 
         public static bool IsKnown(string articleNo) => Find(articleNo) != null;
 

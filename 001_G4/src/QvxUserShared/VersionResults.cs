@@ -1,20 +1,16 @@
+using G4;
 using QvxUserShared.QvxPremium;
-using ModuleActivation = G4.H0V;
 
 namespace QvxUserShared
 {
     /// <summary>
-    /// An edition of the program: what it is called, its limits and the modules it allows.
+    /// An edition of the program: what it is called, its activation and the modules it allows.
     /// </summary>
     public interface VersionResults
     {
         string Name { get; }
         string QvArticleNo { get; }
-        ModuleActivation Activation { get; set; }
-        int MaxCountDbs { get; }
-        int MaxCountMapCollections { get; }
-        int MaxCountSearchEngines { get; }
-        bool Supports(string feature);
+        H0V Activation { get; set; }
         bool Supports(Installation module);
         bool ModuleTypeSupports(Installation module);
     }

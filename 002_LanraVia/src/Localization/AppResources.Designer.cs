@@ -736,12 +736,6 @@ namespace LanraVia.Localization {
             }
         }
         
-        public static string GotoSelection {
-            get {
-                return ResourceManager.GetString("GotoSelection", resourceCulture);
-            }
-        }
-        
         public static string TextPoints {
             get {
                 return ResourceManager.GetString("TextPoints", resourceCulture);

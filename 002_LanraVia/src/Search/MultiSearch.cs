@@ -124,29 +124,33 @@ namespace LanraVia.Search
         }
 
         /// <summary>
-        /// Asks an online service for text. what3words is asked at Settings.Search.What3WordsUrl;
-        /// the content portals can't be reached from this build and say so in the suffix.
+        /// Asks an online service for text: what3words at Settings.Search.What3WordsUrl, a content
+        /// portal for the places it knows at Settings.Search.PortalUrl.
         /// </summary>
         public void AddPortalSearch(eSearchWhere where, string text, Coordinate center, int radius, string category, string accountInfo)
         {
             _jobs.Add(async () =>
             {
                 var result = new SearchResults();
-                if (where != eSearchWhere.What3WordsForward)
-                {
-                    result.Suffix = $"{where}: not available";
-                    return result;
-                }
-                string url = QvxApp.Settings.Search.What3WordsUrl + "/convert-to-coordinates?words=" + Uri.EscapeDataString(text);
+                bool w3w = where == eSearchWhere.What3WordsForward;
+                string url = w3w ? QvxApp.Settings.Search.What3WordsUrl + "/convert-to-coordinates?words=" + Uri.EscapeDataString(text)
+                    : $"{QvxApp.Settings.Search.PortalUrl}/{where}?q={Uri.EscapeDataString(text)}&near={center?.Latitude},{center?.Longitude}&radius={radius}&category={Uri.EscapeDataString(category ?? "")}&user={Uri.EscapeDataString(accountInfo ?? "")}";
                 HelperWeb.DownloadResult answer = await HelperWeb.DownloadAsyncResult(url, HelperWeb.eWhat.Search);
                 if (!answer.IsOk)
                 {
-                    result.Suffix = $"what3words: {answer.ErrorMessage}";
+                    result.Suffix = $"{(w3w ? "what3words" : where.ToString())}: {answer.ErrorMessage}";
                     return result;
                 }
-                JObject found = JObject.Parse(answer.ResultAsString);
-                var mark = new Waypoint { Name = text, Lat = (double)found["coordinates"]["lat"], Lon = (double)found["coordinates"]["lng"], Source = url };
-                result.Marks.Add(new WaypointEx(mark, null));
+                if (w3w)
+                {
+                    JObject found = JObject.Parse(answer.ResultAsString);
+                    result.Marks.Add(new WaypointEx(new Waypoint { Name = text, Lat = (double)found["coordinates"]["lat"], Lon = (double)found["coordinates"]["lng"], Source = url }, null));
+                    return result;
+                }
+                foreach (JObject place in JArray.Parse(answer.ResultAsString))
+                {
+                    result.Marks.Add(new WaypointEx(new Waypoint { Name = (string)place["name"], Info = (string)place["info"], Lat = (double)place["lat"], Lon = (double)place["lon"], Source = url }, null));
+                }
                 return result;
             });
         }

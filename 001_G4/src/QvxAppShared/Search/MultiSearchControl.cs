@@ -367,7 +367,7 @@ namespace QvxAppShared.Search
         /// <returns></returns>
         private async Task<SearchParameter.eSearchResult> RunPortalSearch(SearchParameter parameter)
         {
-            // Any exception ends the search with NoResult and the status is not updated.
+            // Any exception ends the search with NoResults and the status is not updated.
             try
             {
                 if (_useAppSettings)

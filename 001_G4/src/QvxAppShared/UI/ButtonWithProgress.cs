@@ -32,14 +32,6 @@ namespace QvxAppShared.UI
             set => button.Enabled = value;
         }
 
-        public string Text
-        {
-            get => button.Text;
-            set => button.Text = value;
-        }
-
-        public void PerformClick() => button.PerformClick();
-
         public void ReportProgress(string text, eReportStatus status, int progress = 0)
         {
             label.Text = text;

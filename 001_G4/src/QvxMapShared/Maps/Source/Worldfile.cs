@@ -19,18 +19,20 @@ namespace QvxMapShared.Maps.Source
         public static string Find(string imagefile)
         {
             string ext = Path.GetExtension(imagefile);
-            return new[] { "." + ext[1] + ext[ext.Length - 1] + "w", ".wld" }
+            return (ext.Length > 1 ? new[] { "." + ext[1] + ext[ext.Length - 1] + "w", ".wld" } : new[] { ".wld" })
                 .Select(e => Path.ChangeExtension(imagefile, e))
                 .FirstOrDefault(File.Exists);
         }
 
         /// <summary>
         /// Replaces the map's calibration points by its four image corners placed through the
-        /// world file.
+        /// world file; a file without the six numbers leaves them.
         /// </summary>
         public static void ApplyCalPointsFromWorldfile(MapItem map, string wfile)
         {
             var n = Coordinatesystems.ParseNumbers(File.ReadAllText(wfile).Replace('\n', ' ').Replace('\r', ' '));
+            if (n.Count != 6)
+                return;
             int w = map.PixelSize.Width, h = map.PixelSize.Height;
             map.Calibration.CalibrationPoints = new[] { (0, 0), (w, 0), (w, h), (0, h) }
                 .Select(p => new CalibrationInfo.CalibrationPoint

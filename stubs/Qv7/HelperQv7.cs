@@ -1,10 +1,11 @@
+// Stand-in: the licence data of the program's older version 7 (a Windows program) can't be had
+// here; nothing is kept on this system, so there is nothing to read.
 using QvxUserShared;
 
 namespace QvxAppShared
 {
     /// <summary>
-    /// The licences of the program's older version (7), a Windows program: its licence data is
-    /// not kept on this system, so there is nothing to read.
+    /// The licences of the program's older version (7).
     /// </summary>
     public static class HelperQv7
     {
