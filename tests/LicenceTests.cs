@@ -57,6 +57,19 @@ namespace DrasaZaX.Tests
         }
 
         [Fact]
+        public void ProgramMainStartsRunsAndEnds()
+        {
+            var start = new System.Diagnostics.ProcessStartInfo("dotnet", "DrasaZaX.dll") { WorkingDirectory = AppContext.BaseDirectory, RedirectStandardError = true };
+            start.Environment["XDG_CONFIG_HOME"] = Directory.CreateTempSubdirectory("drasazax-start").FullName;
+            using (var program = System.Diagnostics.Process.Start(start))
+            {
+                string errors = program.StandardError.ReadToEnd();
+                program.WaitForExit();
+                Assert.True(program.ExitCode == 0, errors);
+            }
+        }
+
+        [Fact]
         public void SavedAccountGivesTheEditionOfItsValidModuleOrNoneOnceExpired()
         {
             var saved = QvxApp.ActualVersion;
