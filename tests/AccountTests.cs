@@ -72,6 +72,9 @@ namespace DrasaZaX.Tests
             var info = tab.OfType<Label>().First(l => l.Text.StartsWith("job@example.org"));
             Assert.Contains("refuses the account's module list", info.Text);
 
+            // Asked for again while it is open, the dialog only comes to the front.
+            ((ButtonMenuItem)menu.Items[0]).PerformClick();
+            Assert.Same(dialog, Application.Instance.Windows.OfType<DialogEx>().Last());
             dialog.AbortButton.PerformClick();
             try
             {

@@ -6,10 +6,12 @@ using QvxAppShared;
 using QvxAppShared.Search;
 using QvxAppShared.UI.Controls;
 using QvxAppShared.UI.Xplorer;
+using LanraVia.Search;
 using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace DrasaZaX.Tests
@@ -68,7 +70,9 @@ namespace DrasaZaX.Tests
 
         static string[] Found() => ((TreeGridItemCollection)Panel.Children.OfType<ListPresenter>().Single().DataStore).Cast<SearchTreeGridItem>().Select(i => i.MarkEx.Mark.Name).ToArray();
 
-        static string Status => Panel.Children.OfType<ReportProgressControl>().Single().Children.OfType<Label>().Single().Text;
+        static ReportProgressControl StatusControl => Panel.Children.OfType<ReportProgressControl>().Single();
+
+        static string Status => StatusControl.Children.OfType<Label>().Single().Text;
 
         [Fact]
         public void SearchButtonListsMarksWhoseNameOrInfoHoldTheText()
@@ -138,6 +142,20 @@ namespace DrasaZaX.Tests
 
             // Bakery lies at the cursor, Mill 13.5 km away, Church St. Anna 27 km.
             Assert.Equal(new[] { "Bakery", "Mill" }, Search("r"));
+        }
+
+        [Fact]
+        public async Task WorkerWithoutTextListsTheMarksAndReportsAFailedSearch()
+        {
+            // As the panel makes it, over the database of the settings.
+            var worker = new Worker(QvxApp.MapsManager.Active._mapControlQvm3, StatusControl, new() { db }, null, 0, null, null, null, false);
+
+            Assert.Equal(SearchParameter.eSearchResult.Ok, await worker.Run(new SearchParameter { TextToSearch = null, What = SearchParameter.eWhat.Waypoints }));
+            Assert.Equal(new[] { "Church St. Anna", "Mill", "Bakery" }, worker.Results.Marks.Select(m => m.Mark.Name));
+
+            db.Connection.Execute("DROP TABLE marks");
+            Assert.Equal(SearchParameter.eSearchResult.NoResults, await worker.Run(new SearchParameter { TextToSearch = "church", What = SearchParameter.eWhat.Waypoints }));
+            Assert.Contains("no such table", Status);
         }
     }
 }

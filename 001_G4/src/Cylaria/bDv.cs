@@ -49,7 +49,7 @@ namespace Cylaria
 				// same row number.
 				System.Reflection.MethodInfo methodInfo = (System.Reflection.MethodInfo)DelegateBinder.ManifestModule.ResolveMethod(fieldInfo.MetadataToken + 100663296);
 				// A null target means every field must be static.
-				fieldInfo.SetValue(null, (MulticastDelegate)Delegate.CreateDelegate(type, methodInfo));
+				fieldInfo.SetValue(null, (MulticastDelegate)Delegate.CreateDelegate(fieldInfo.FieldType, methodInfo));
 			}
 		}
 		internal delegate void ObjectCallback(object o);

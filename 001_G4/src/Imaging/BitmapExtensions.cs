@@ -158,7 +158,8 @@ namespace Imaging
                     default:
                         {
                             //re-encode and try again
-                            return ToBgraMatrixConverted(new Bitmap(im.ToByteArray(ImageFormat.Jpeg)));
+                            using (var jpeg = new Bitmap(im.ToByteArray(ImageFormat.Jpeg)))
+                                return ToBgraMatrixConverted(jpeg);
                         }
                 }
             }

@@ -57,6 +57,7 @@ namespace Imaging
             // Integer division puts the centre at 50,50 for a 101x101 image rather than at 50.5.
             NativeCv.Rotation2DMatrix(new Point2f(own.Width / 2, own.Height / 2), angleDegrees, 1, mat2x3);
             NativeCv.WarpAffine(&own, &dest, mat2x3, InterpolationFlags.INTER_LINEAR | InterpolationFlags.WARP_FILL_OUTLIERS, default(Scalar));
+            NativeCv.ReleaseMat(ref mat2x3);
         }
 
         /// <summary>
@@ -74,8 +75,9 @@ namespace Imaging
 
             // Pixels with no source value become transparent black.
             NativeCv.WarpPerspective(&own, &dest, perspectiveMartix,
-                InterpolationFlags.INTER_LINEAR,
+                InterpolationFlags.INTER_LINEAR | InterpolationFlags.WARP_FILL_OUTLIERS,
                 new Scalar(0, 0, 0, 0));
+            NativeCv.ReleaseMat(ref perspectiveMartix);
         }
 
         /// <summary>

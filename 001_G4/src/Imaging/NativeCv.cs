@@ -63,10 +63,13 @@ namespace Imaging
         public static extern unsafe void WarpAffine(NativeImage* source, NativeImage* destination, IntPtr mapMatrix, InterpolationFlags flags, Scalar fillValue);
 
         /// <summary>
-        /// Returns a native matrix handle; nothing in these helpers releases it after use.
+        /// Returns a native matrix handle, which has to be handed back through ReleaseMat.
         /// </summary>
         [DllImport("libopencv_world.3.2.0.dylib", CallingConvention = CallingConvention.StdCall, EntryPoint = "cvCreateMat", PreserveSig = true)]
         public static extern IntPtr CreateMat(int rows, int cols, MatType type);
+
+        [DllImport("libopencv_world.3.2.0.dylib", CallingConvention = CallingConvention.StdCall, EntryPoint = "cvReleaseMat", PreserveSig = true)]
+        public static extern void ReleaseMat(ref IntPtr matrix);
 
         [DllImport("libopencv_world.3.2.0.dylib", CallingConvention = CallingConvention.StdCall, EntryPoint = "cvrotate", PreserveSig = true)]
         public static extern unsafe void Rotate(NativeImage* source, NativeImage* destination, int rotateCode);
@@ -99,7 +102,7 @@ namespace Imaging
         /// arguments.
         /// </summary>
         [DllImport("libopencv_world.3.2.0.dylib", CallingConvention = CallingConvention.StdCall, EntryPoint = "cvGetTextSize", PreserveSig = true)]
-        public static extern void GetTextSize([MarshalAs(UnmanagedType.LPStr)] string text, ref ImageSpec font, ref Size textSize, ref int baseline);
+        public static extern void GetTextSize([MarshalAs(UnmanagedType.LPStr)] string text, ref ImageSpec font, ref ResizeOptions textSize, ref int baseline);
 
     }
 

@@ -26,12 +26,22 @@ namespace Imaging {
 			
 			Type ty = Type.GetType(tyName);
 			if (ty == null) {
-				if (tyName.Contains("Int32")||tyName.Contains("UInt32")||tyName.Contains("Int64")||tyName.Contains("Int16")) {
+				if (tyName.Contains("UInt32")) {
+					ty = typeof(uint);
+				} else if (tyName.Contains("Int64")) {
+					ty = typeof(long);
+				} else if (tyName.Contains("Int16")) {
+					ty = typeof(short);
+				} else if (tyName.Contains("Int32")) {
 					ty = typeof(int);
 				} else if (tyName.Contains("CalibrationInfo")) {
 					ty = typeof(Qv7.Declares.CalibrationInfo);
 				}else if (tyName.Contains("sMarkHeader")) {
 					ty = typeof(Qv7.Declares.sMarkHeader);
+				} else if (tyName.Contains("List`1[[CalibrationPoint")) {
+					ty = typeof(List<Qv7.Declares.CalibrationPoint>);
+				}else if(tyName.Contains("List`1[[System.Object")){
+					ty = typeof(List<object>);
 				} else if (tyName.Contains("List")||tyName.Contains("Dictionary")||tyName.Contains("Item`2")||tyName.Contains("Item`1")||tyName.Contains("ItemMap`2")||tyName.Contains("System.Object")||tyName.Contains("MapBoolean`2")||tyName.Contains("ComparisonR`3")) {
 					ty = typeof(object);
 				} else if(tyName.Contains("clsAreaGeo")){
@@ -40,16 +50,12 @@ namespace Imaging {
 					ty = typeof(Qv7.Declares.GeoDatum);
 				} else if (tyName.Contains("GeoGrid")) {
 					ty = typeof(Qv7.Declares.GeoGrid);
-				} else if (tyName.Contains("List`1[[CalibrationPoint")) {
-					ty = typeof(List<Qv7.Declares.CalibrationPoint>);
 				}else if(tyName.Contains("CalibrationPoint")){
 					ty = typeof(Qv7.Declares.CalibrationPoint);
-				}else if(tyName.Contains("List`1[[System.Object")){
-					ty = typeof(List<object>);
-				} else if (tyName.Contains("Drawing.Point")) {
-					ty = typeof(Qv7.Declares.Point);
 				} else if (tyName.Contains("Drawing.PointF")) {
 					ty = typeof(Qv7.Declares.PointF);
+				} else if (tyName.Contains("Drawing.Point")) {
+					ty = typeof(Qv7.Declares.Point);
 				} else if (tyName.Contains("Drawing.Color")) {
 					ty = typeof(Qv7.Declares.Color);
 				} else if (tyName.Contains("Drawing.Drawing2D.DashStyle")) {

@@ -126,6 +126,9 @@ namespace Imaging {
 				byte* ptr = (byte*)(image.ImageData + row * image.Stride + col * step);
 				var rgb = new RgbaValue<byte>();
 				rgb.B = ptr[0];
+				if (Bpp == 1) {
+					return rgb;
+				}
 				rgb.G = ptr[1];
 				rgb.R = ptr[2];
 				if (Bpp == 4) {
@@ -159,6 +162,9 @@ namespace Imaging {
 				// Store dest pixel value
 				byte* pPixelDst = (byte*)pDst + thread.Column * step + thread.Row * destImage.Stride;
 				pPixelDst[0] = pixel.B;
+				if (Bpp == 1) {
+					return;
+				}
 				pPixelDst[1] = pixel.G;
 				pPixelDst[2] = pixel.R;
 				if (Bpp == 4) {
@@ -253,7 +259,7 @@ namespace Imaging {
 		public static T[,] ScaleByPowerOfTwo<T>(this T[,] src, int fac = 1, int num = 2)
 		where T : struct, IPixelValue {
 			if (fac < 0) {
-				new ArgumentOutOfRangeException("fac", "negative parameter is reserved");
+				throw new ArgumentOutOfRangeException("fac", "negative parameter is reserved");
 			}
 			if (fac == 0) {
 				return src;

@@ -77,6 +77,7 @@ namespace MeltaLia
                 _photo = value;
                 // Setting Photo loads the file at once, and the control will not shrink below the
                 // picture's full pixel size.
+                _image?.Dispose();
                 _image = new Bitmap(_photo.PathFile);
                 this.MinimumSize = _image.Size;
             }

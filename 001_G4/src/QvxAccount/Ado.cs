@@ -25,17 +25,15 @@ namespace QvxAccount
 		/// </summary>
 		internal static async Task ShowAdoDialog()
 		{
-			// The flag is reset before the already-open check, so refocusing an open dialog also
-			// clears edits made in it and Dialog_Closed then skips the save for them.
-			TheAccountDataCouldChanged = false;
 			QvxApp.AccountManager.OnAccountDialogOpening();
 			// Sky is the single open instance; it is set back to null only in Dialog_Closed, so a
-			// second call only brings the existing dialog to the front.
+			// second call only brings the existing dialog to the front and keeps its edits.
 			if (Sky != null)
 			{
 				Sky.Focus();
 				return;
 			}
+			TheAccountDataCouldChanged = false;
 			var ado = new Ado();
 			Sky = new DialogEx(AppResources.TextAccount + HelperX.GetAssemblyVersion(System.Reflection.Assembly.GetExecutingAssembly()), AppResources.AccountManage, ado, Icons.User);
 			Sky.SetLink1(AppResources.TextVisitQvShop, "http://www.mapshop.example/" + (LocalizedStrings.IsGerman ? "de" : "com"));
@@ -228,8 +226,7 @@ namespace QvxAccount
 				Bdemo.Enabled = !busy;
 				LiveInfoLabel.Text = QvxApp.AccountManager.GetStatusText();
 			});
-			// This handler is never removed, so it still runs on these controls after the dialog
-			// has closed and each new dialog adds another one.
+			// Closing the dialog removes this handler (AccountManager.OnAccountDialogClosed).
 			QvxApp.AccountManager.OnVerifying += busy => UpdateGui(busy);
 			UpdateGui(QvxApp.AccountManager.IsBusy());
 

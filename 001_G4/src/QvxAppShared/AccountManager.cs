@@ -80,11 +80,12 @@ namespace QvxAppShared
 
         /// <summary>
         /// Logins edited in the dialog are read again from the account, so what was not saved is
-        /// dropped.
+        /// dropped; the closed dialog's controls no longer follow the calls to the service.
         /// </summary>
         public void OnAccountDialogClosed()
         {
             authentification = partnerAuthentification = null;
+            OnVerifying = null;
         }
 
         /// <summary>

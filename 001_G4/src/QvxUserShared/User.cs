@@ -11,7 +11,7 @@ namespace QvxUserShared
     {
         private string auth64, auth64Error, fingerprint;
         private bool verified;
-        private List<ModuleActivation> modules;
+        private List<ModuleActivation> modules = new List<ModuleActivation>();
         private string clientname;
         private DateTime dateCreated, dateLastVerified;
         private int clientId, deviceId, jtlKunde;

@@ -57,11 +57,11 @@ namespace LanraVia.Search
                 string filterByCategory = (parameter.Category != null) ? parameter.Category.Key : string.Empty;
 
                 // Don't cut the text anymore for places, may prohibits many search-results. 
-                bool isInQuoting = (parameter.TextToSearch.StartsWith("\"") && parameter.TextToSearch.EndsWith("\""));
+                bool isInQuoting = (parameter.TextToSearch?.StartsWith("\"") == true && parameter.TextToSearch.EndsWith("\""));
                 // A text wrapped in double quotes is searched without the quotes and is never
                 // parsed as a coordinate. A lone quote character also counts as quoted and gives
-                // an empty filter text.
-                string text2Filter = isInQuoting ? parameter.TextToSearch.Substring(1, parameter.TextToSearch.Length - 2) : parameter.TextToSearch;
+                // an empty filter text; no text at all is an empty filter text too.
+                string text2Filter = isInQuoting ? parameter.TextToSearch.Substring(1, Math.Max(0, parameter.TextToSearch.Length - 2)) : parameter.TextToSearch ?? "";
 
                 // maybe set filter by mapdetail
                 LocationArea locArea = (parameter.Filter.HasFlag(SearchParameter.eFilter.MapDetail)) ? _mapControlQvm3.CurrentVisibleMapDetail.Scale(1.2, false) : null;
@@ -259,7 +259,10 @@ namespace LanraVia.Search
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                _status.ReportProgress(ex.Message, eReportStatus.Error, 0);
+            }
 
             return SearchParameter.eSearchResult.NoResults;
         }

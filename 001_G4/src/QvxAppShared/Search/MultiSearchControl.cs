@@ -367,7 +367,7 @@ namespace QvxAppShared.Search
         /// <returns></returns>
         private async Task<SearchParameter.eSearchResult> RunPortalSearch(SearchParameter parameter)
         {
-            // Any exception ends the search with NoResults and the status is not updated.
+            // Any exception ends the search with NoResults and its message as the status.
             try
             {
                 if (_useAppSettings)
@@ -383,7 +383,7 @@ namespace QvxAppShared.Search
                     // character is stripped from each end, so a wrapped term of 5 characters
                     // searches 3.
                     bool needWhitespace = parameter.TextToSearch.StartsWith(StringTable.wrl3(138716)) && parameter.TextToSearch.EndsWith(StringTable.wrl3(138716)); // exakt filter
-                    string text = needWhitespace ? parameter.TextToSearch.Substring(1, parameter.TextToSearch.Length - 2) : parameter.TextToSearch;
+                    string text = needWhitespace ? parameter.TextToSearch.Substring(1, Math.Max(0, parameter.TextToSearch.Length - 2)) : parameter.TextToSearch;
 
                     LocationArea area = parameter.Filter.HasFlag(SearchParameter.eFilter.MapDetail) ? QvxApp.MapsManager.Active._mapControlQvm3.CurrentVisibleMapDetail.Scale(1.2, false) : null;
 
@@ -570,8 +570,9 @@ namespace QvxAppShared.Search
                     return SearchParameter.eSearchResult.NoResults;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _status.ReportProgress(ex.Message, eReportStatus.Error);
             }
             return SearchParameter.eSearchResult.NoResults;
         }
@@ -763,8 +764,8 @@ namespace QvxAppShared.Search
 
         #region MouseCursor
         /// <summary>
-        /// The exception is swallowed so that the search button is always enabled again, even after
-        /// a failed search.
+        /// The exception is caught and shown as the status, so that the search button is always
+        /// enabled again, even after a failed search.
         /// </summary>
         private async void OnSearchButtonClick(object sender, EventArgs args)
         {
@@ -775,8 +776,9 @@ namespace QvxAppShared.Search
                 // options.
                 await RunLocalSearch(parameter);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _status.ReportProgress(ex.Message, eReportStatus.Error);
             }
             _options._searchButton.Enabled = true;
         }
