@@ -28,9 +28,9 @@ namespace DrasaZaX.Tests
 
         public void Dispose() => service.StopAsync().Wait();
 
-        static IEnumerable<Control> Tab(Ado ado, int index)
+        static IEnumerable<Control> Tab(AccountPanel panel, int index)
         {
-            var tabs = ado.Children.OfType<LazyTabControl>().First();
+            var tabs = panel.Children.OfType<LazyTabControl>().First();
             tabs.SelectPage(index);
             return tabs.Pages[index].Children;
         }
@@ -66,7 +66,7 @@ namespace DrasaZaX.Tests
             var menu = QvxApp.MainWindow.Menu.Items.OfType<ButtonMenuItem>().First(m => m.Text == AppResources.TextAccount);
             ((ButtonMenuItem)menu.Items[0]).PerformClick();
             var dialog = Application.Instance.Windows.OfType<DialogEx>().Last();
-            var tab = Tab(dialog.Children.OfType<Ado>().First(), 0);
+            var tab = Tab(dialog.Children.OfType<AccountPanel>().First(), 0);
 
             SignIn(tab, "job@example.org");
             var info = tab.OfType<Label>().First(l => l.Text.StartsWith("job@example.org"));
@@ -92,7 +92,7 @@ namespace DrasaZaX.Tests
         [Fact]
         public void DemoActivationIsRefusedWithTheServiceReason()
         {
-            var tab = Tab(new Ado(), 0);
+            var tab = Tab(new AccountPanel(), 0);
             var demo = Button(tab, AppResources.AccountActivateDemo);
             Inner(demo).PerformClick();
             WaitFor(() => Report(demo) != "");
@@ -105,16 +105,16 @@ namespace DrasaZaX.Tests
         [Fact]
         public void ImportNeedsVerifiedAccountKnownArticleAndValidSerialAndIsRefused()
         {
-            var ado = new Ado();
+            var panel = new AccountPanel();
             QvxApp.AccountManager.GetAccountData().Verified = false;
-            var import = Tab(ado, 2);
+            var import = Tab(panel, 2);
             var fields = import.OfType<LabelTextbox>().ToArray();
             var button = Button(import, AppResources.AccountImportLic);
             fields[0].Text = "202210";
             fields[1].Text = "12CD-3M56W-8UP98-9A76N-542EZ";
             Assert.False(button.Enabled);
 
-            SignIn(Tab(ado, 0), "import@example.org");
+            SignIn(Tab(panel, 0), "import@example.org");
             Assert.True(button.Enabled);
             fields[0].Text = "999999";
             Assert.False(button.Enabled);
@@ -132,7 +132,7 @@ namespace DrasaZaX.Tests
         [Fact]
         public void EmptyEmailKeepsVerifyDisabled()
         {
-            var tab = Tab(new Ado(), 0);
+            var tab = Tab(new AccountPanel(), 0);
             var login = Login(tab);
             var verify = Button(tab, AppResources.AccountVerify);
             login[1].Text = "secret";

@@ -38,7 +38,7 @@ namespace QvxAppShared
                     new ButtonMenuItem
                     {
                         Text = AppResources.TextAccount,
-                        Items = { new ButtonMenuItem((s, e) => Ado.OpenAccountDialog()) { Text = AppResources.AccountManage + "..." } },
+                        Items = { new ButtonMenuItem((s, e) => AccountPanel.OpenAccountDialog()) { Text = AppResources.AccountManage + "..." } },
                     },
                     new ButtonMenuItem { Text = "View", Items = { search } },
                 },

@@ -34,7 +34,7 @@ namespace QvxAppShared
             foreach (var menu in MainWindow.Menu.Items.OfType<ButtonMenuItem>())
                 PPQDeModuleBoard.RemoveControl(menu.Items);
             MaintenanceCheck.Check();
-            QvxAccount.Ado.CheckForNewModulesAndQvxAppVersion();
+            QvxAccount.AccountPanel.CheckForNewModulesAndQvxAppVersion();
             MainWindow.Title = string.IsNullOrEmpty(ActualVersion.Name) ? "DrasaZa X" : ActualVersion.ToString();
         }
     }

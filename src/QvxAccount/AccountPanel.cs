@@ -15,7 +15,7 @@ using ModuleLicence = G4.H0V;
 
 namespace QvxAccount
 {
-	public class Ado:Panel
+	public class AccountPanel:Panel
 	{
 		/// <summary>
 		/// 
@@ -23,29 +23,29 @@ namespace QvxAccount
 		/// Ist der Dialog schon offen, wird er nur in den Vordergrund geholt.
 		/// 
 		/// </summary>
-		internal static async Task ShowAdoDialog()
+		internal static async Task ShowAccountDialog()
 		{
 			QvxApp.AccountManager.OnAccountDialogOpening();
-			// Sky is the single open instance; it is set back to null only in Dialog_Closed, so a
-			// second call only brings the existing dialog to the front and keeps its edits.
-			if (Sky != null)
+			// AccountDialog is the single open instance; it is set back to null only in Dialog_Closed,
+			// so a second call only brings the existing dialog to the front and keeps its edits.
+			if (AccountDialog != null)
 			{
-				Sky.Focus();
+				AccountDialog.Focus();
 				return;
 			}
 			TheAccountDataCouldChanged = false;
-			var ado = new Ado();
-			Sky = new DialogEx(AppResources.TextAccount + HelperX.GetAssemblyVersion(System.Reflection.Assembly.GetExecutingAssembly()), AppResources.AccountManage, ado, Icons.User);
-			Sky.SetLink1(AppResources.TextVisitQvShop, "http://www.mapshop.example/" + (LocalizedStrings.IsGerman ? "de" : "com"));
-			Sky.Size = new Eto.Drawing.Size(DialogWidth, 600);
-			Sky.Resizable = true;
-			Sky.CreateLayout();
-			Sky.AbortButton.Text = AppResources.CloseButton;
-			Sky.Closed += Dialog_Closed;
-			Sky.Closing += Dialog_Closing;
+			var panel = new AccountPanel();
+			AccountDialog = new DialogEx(AppResources.TextAccount + HelperX.GetAssemblyVersion(System.Reflection.Assembly.GetExecutingAssembly()), AppResources.AccountManage, panel, Icons.User);
+			AccountDialog.SetLink1(AppResources.TextVisitQvShop, "http://www.mapshop.example/" + (LocalizedStrings.IsGerman ? "de" : "com"));
+			AccountDialog.Size = new Eto.Drawing.Size(DialogWidth, 600);
+			AccountDialog.Resizable = true;
+			AccountDialog.CreateLayout();
+			AccountDialog.AbortButton.Text = AppResources.CloseButton;
+			AccountDialog.Closed += Dialog_Closed;
+			AccountDialog.Closing += Dialog_Closing;
 			// Awaiting the modal call keeps this method pending until the dialog closes; the
 			// Closed handler runs first and does the saving.
-			await Sky.ShowModalAsync();
+			await AccountDialog.ShowModalAsync();
 		}
 
 		/// <summary>
@@ -58,7 +58,7 @@ namespace QvxAccount
 			// awaited, so exceptions from the dialog do not reach the caller.
 			Application.Instance.Invoke(() =>
 			{
-				ShowAdoDialog();
+				ShowAccountDialog();
 			});
 		}
 
@@ -67,7 +67,7 @@ namespace QvxAccount
 		/// whether to save.
 		/// </summary>
 		private static bool TheAccountDataCouldChanged;
-		private static DialogEx Sky;
+		private static DialogEx AccountDialog;
 		/// <summary>
 		/// Static because UpdateGui and the click handler of the user tab reach it; each new user
 		/// tab replaces it.
@@ -109,14 +109,14 @@ namespace QvxAccount
 			}
 		}
 
-		public Ado()
+		public AccountPanel()
 		{
 			// Tabs are built lazily, so each Create... method runs only when its page is first
 			// shown. The event subscriptions inside them are made at that point.
 			var tabControl = new LazyTabControl();
 
 			//the account page
-			tabControl.Pages.Add(UserTest());
+			tabControl.Pages.Add(CreateUserPage());
 
 			//manage my devices
 			tabControl.Pages.Add(CreateMyDevicesTab());
@@ -125,7 +125,7 @@ namespace QvxAccount
 			tabControl.Pages.Add(CreateManualImportTab());
 
 			//login for the partner subscription
-			tabControl.Pages.Add(CreatetourenfaharerLogin7());
+			tabControl.Pages.Add(CreateTourenfahrerLoginPage());
 
 
 			// The account tab comes first, so the dialog opens on the login fields.
@@ -141,7 +141,7 @@ namespace QvxAccount
 		{
 			return LazyTabPage.CreateForControl(CreateAccountTab, AppResources.TextAccount, true);
 		}
-		private LazyTabPage UserTest()
+		private LazyTabPage CreateUserPage()
 		{
 			return LazyTabPage.CreateForControl(CreateUserTab, AppResources.TextAccount, true);
 		}
@@ -163,9 +163,9 @@ namespace QvxAccount
 		/// Login page for the Tourenfahrer subscription
 		/// </summary>
 		/// <returns></returns>
-		private LazyTabPage CreatetourenfaharerLogin7()
+		private LazyTabPage CreateTourenfahrerLoginPage()
 		{
-			return LazyTabPage.CreateForControl(createtourenfahrerLogin7Control, "Tourenfahrer", true);
+			return LazyTabPage.CreateForControl(CreateTourenfahrerLoginControl, "Tourenfahrer", true);
 		}
 
 
@@ -540,13 +540,13 @@ namespace QvxAccount
 
 		#region loginAllgemeinControl
 
-		private Control createtourenfahrerLogin7Control()
+		private Control CreateTourenfahrerLoginControl()
 		{
 			Action<object, object> ValueChangedAction = PartnerLoginValueChanged;
 			Authentification authentification = QvxApp.AccountManager.GetPartnerAuthentification();
 
-			var i = new NumericSettingControl<string>(AppResources.TextLoginUsername, authentification, "E7-mailadresse", 0, 100, 200, false) { ValueChangedAction = ValueChangedAction };
-			var i2 = new NumericSettingControl<string>(AppResources.TextLoginPassword, authentification, "adfklöj", 0, 100, 200, true) { ValueChangedAction = ValueChangedAction };
+			var UsernameControl = new NumericSettingControl<string>(AppResources.TextLoginUsername, authentification, "E7-mailadresse", 0, 100, 200, false) { ValueChangedAction = ValueChangedAction };
+			var PasswordControl = new NumericSettingControl<string>(AppResources.TextLoginPassword, authentification, "adfklöj", 0, 100, 200, true) { ValueChangedAction = ValueChangedAction };
 
 
 			var infolabel = new Label
@@ -564,7 +564,7 @@ namespace QvxAccount
 			};
 
 
-			return StandardLayouts.VerticalStack(infolabel, i, i2, headLink);
+			return StandardLayouts.VerticalStack(infolabel, UsernameControl, PasswordControl, headLink);
 		}
 
 		private void PartnerLoginValueChanged(object s, object v)
@@ -583,12 +583,12 @@ namespace QvxAccount
 			var TemplateLabelForCode = new Label { Text = "" };
 
 			int WidthOfNumberColumn = 80;
-			var Bladen = new ButtonWithProgress(AppResources.AccountImportLic, 0, true, false);
+			var ImportButton = new ButtonWithProgress(AppResources.AccountImportLic, 0, true, false);
 
 			// Placeholders show the expected length and format: 6 characters for the article
 			// number, 35 for the serial.
 			var Articlenumber = new LabelTextbox(AppResources.ArticleNo, "", WidthOfNumberColumn, 130, false, true, "") { Placeholder = string.Format(AppResources.CharSample, 6, "202210") };
-			var Aseriana = new LabelTextbox(AppResources.SerialNo, "", WidthOfNumberColumn, 320, false, true, "") { Placeholder = string.Format(AppResources.CharSample, 35, "12CD-3M56W-8UP98-9A76N-542EZ") };
+			var Serial = new LabelTextbox(AppResources.SerialNo, "", WidthOfNumberColumn, 320, false, true, "") { Placeholder = string.Format(AppResources.CharSample, 35, "12CD-3M56W-8UP98-9A76N-542EZ") };
 
 			Action UpdateSaveToNewLicInfoButtonControl = () =>
 			{
@@ -598,7 +598,7 @@ namespace QvxAccount
 					TemplateLabelForCode.Text = a;
 					// Import needs a verified account, a known article name and a serial that
 					// passes SerialNumber.IsValid.
-					Bladen.Enabled = QvxApp.AccountManager.GetAccountData().Verified && !string.IsNullOrEmpty(a) && SerialNumber.IsValid(Aseriana.Text);
+					ImportButton.Enabled = QvxApp.AccountManager.GetAccountData().Verified && !string.IsNullOrEmpty(a) && SerialNumber.IsValid(Serial.Text);
 					TemplateLabelForCodeError.Text = QvxApp.AccountManager.GetAccountData().Verified ? "" : AppResources.AccountVerifyHint1;
 				}
 				catch (Exception)
@@ -607,7 +607,7 @@ namespace QvxAccount
 			};
 
 			Articlenumber.OnNewValue += (s) => { UpdateSaveToNewLicInfoButtonControl(); };
-			Aseriana.OnNewValue += (s) => { UpdateSaveToNewLicInfoButtonControl(); };
+			Serial.OnNewValue += (s) => { UpdateSaveToNewLicInfoButtonControl(); };
 
 
 			QvxApp.AccountManager.OnVerifying += busy =>
@@ -618,28 +618,28 @@ namespace QvxAccount
 
 			UpdateSaveToNewLicInfoButtonControl();
 
-			Bladen.Click += async (a, b) =>
+			ImportButton.Click += async (a, b) =>
 			{
 				try
 				{
-					Bladen.ReportProgress("", eReportStatus.Processing, 0);
+					ImportButton.ReportProgress("", eReportStatus.Processing, 0);
 					// The tuple order is (serial, article number), the same order the
 					// older-version import uses.
-					var a1 = new List<Tuple<string, string>>() { new Tuple<string, string>(Aseriana.Text, Articlenumber.Text) };
+					var a1 = new List<Tuple<string, string>>() { new Tuple<string, string>(Serial.Text, Articlenumber.Text) };
 					var invalid = await QvxApp.AccountManager.DisplayAndImport(a1);
 					CheckIfAccountdatachanged();
 
-					Bladen.ReportProgress("", eReportStatus.Ok, 0);
+					ImportButton.ReportProgress("", eReportStatus.Ok, 0);
 					TemplateLabelForCodeError.Text = invalid;
 				}
 				catch (Exception ex)
 				{
 					Helper.ReportBug(ex, false, null);
-					Bladen.ReportProgress("Error", eReportStatus.Error, 0);
+					ImportButton.ReportProgress("Error", eReportStatus.Error, 0);
 				}
 			};
 
-			return StandardLayouts.VerticalStack(Label1, StandardLayouts.HorizontalStack(Articlenumber, TemplateLabelForCode), Aseriana, Bladen, TemplateLabelForCodeError);
+			return StandardLayouts.VerticalStack(Label1, StandardLayouts.HorizontalStack(Articlenumber, TemplateLabelForCode), Serial, ImportButton, TemplateLabelForCodeError);
 		}
 
 		#endregion
@@ -707,8 +707,8 @@ namespace QvxAccount
 			}
 			QvxApp.AccountManager.OnAccountDialogClosed();
 
-			// Clears the single instance so the next ShowAdoDialog builds a new dialog.
-			Sky = null;
+			// Clears the single instance so the next ShowAccountDialog builds a new dialog.
+			AccountDialog = null;
 		}
 	}
 }
