@@ -14,7 +14,7 @@ using Xunit;
 namespace DrasaZaX.Tests
 {
     /// <summary>
-    /// Job 3, the account dialog, against the account service stand-in started on a free
+    /// The account dialog, against the account service stand-in started on a free
     /// loopback port.
     /// </summary>
     public class AccountTests : IDisposable

@@ -18,7 +18,7 @@ using Xunit;
 namespace DrasaZaX.Tests
 {
     /// <summary>
-    /// Job 5, the calibration panel: QvxAppShared.UI.Calibration.CalibrationControl on a map
+    /// The calibration panel: QvxAppShared.UI.Calibration.CalibrationControl on a map
     /// loaded from an image file and its world file.
     /// </summary>
     public class CalibrationTests

@@ -17,7 +17,7 @@ using Xunit;
 namespace DrasaZaX.Tests
 {
     /// <summary>
-    /// Job 4, the search panel, over a database named in the settings.
+    /// The search panel, over a database named in the settings.
     /// </summary>
     public class SearchTests : IDisposable
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace DrasaZaX.Tests
 {
     /// <summary>
-    /// Job 6, the photo viewer: MeltaLia.ViewerControl driven by its own key, mouse and zoom code.
+    /// The photo viewer: MeltaLia.ViewerControl driven by its own key, mouse and zoom code.
     /// </summary>
     public class ViewerControlTests
     {
