@@ -114,7 +114,7 @@ namespace QvxAppShared.Search
             if (ViewModel.IsQmv(db))
             {
                 // A Qmv database is not searched. Returning here keeps the previous database,
-                // category and names unchanged, and _options.RHE() is not called.
+                // category and names unchanged, and _options.ShowCurrentDbAndTable() is not called.
                 return;
             }
 
@@ -134,7 +134,7 @@ namespace QvxAppShared.Search
             {
                 if (ViewModel.IsQmv(_currentSelection.DestViewmodel))
                 {
-                    // This return comes after the fields were cleared and skips _options.RHE(), so
+                    // This return comes after the fields were cleared and skips _options.ShowCurrentDbAndTable(), so
                     // a Qmv selection leaves no current database or category set.
                     return;
                 }
@@ -159,7 +159,7 @@ namespace QvxAppShared.Search
                     }
                 }
             }
-            _options.RHE();
+            _options.ShowCurrentDbAndTable();
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace QvxAppShared.Search
                 {
                     // "New" clears the results, resets the options and empties the status text.
                     _resultList.NiX();
-                    _options.YHh();
+                    _options.Reset();
                     _status.ReportProgress("", eReportStatus.Info);
                 };
                 contextmenu.Items.Add(item);

@@ -54,7 +54,7 @@ namespace QvxAppShared.Search
         /// Names the current database and category beside their options; each can be chosen only
         /// while there is one.
         /// </summary>
-        public void RHE()
+        public void ShowCurrentDbAndTable()
         {
             Name(_where[0], AppResources.enum_eWhere_DbCurrent, MultiSearchControl._currDbName);
             Name(_where[1], AppResources.enum_eWhere_TableCurrent, MultiSearchControl._currTableName);
@@ -63,7 +63,7 @@ namespace QvxAppShared.Search
         /// <summary>
         /// Sets the options back to those of a new search, with no text.
         /// </summary>
-        public void YHh()
+        public void Reset()
         {
             Show(new SearchParameter());
         }
