@@ -40,8 +40,8 @@ namespace LanraVia.Portal.Weather
             get => "MET Norway https://yr.no";
         }
 
-        public List<Category> Categories { [MethodImpl(MethodImplOptions.NoInlining)] get => byx; }
-        private readonly List<Category> byx = new List<Category>();
+        public List<Category> Categories { [MethodImpl(MethodImplOptions.NoInlining)] get => _categories; }
+        private readonly List<Category> _categories = new List<Category>();
         #endregion
 
         #region IWeather
