@@ -227,8 +227,7 @@ namespace LanraVia.Search
                 // don't carry over.
                 _status.Restart();
                 _status.ReportProgress($"{AppResources.FindBusy} {inTableOrDb}", eReportStatus.Busy, 0);
-                SearchResults res = await multiSearch.AsyncSearchAllJobs(_status.ReportProgress);
-                Results = res;
+                Results = await multiSearch.AsyncSearchAllJobs(_status.ReportProgress);
                 // Subscribers are notified for every completed run, including a cancelled or empty
                 // one, before the result code is decided.
                 OnSearchFinished?.Invoke(this, Results);

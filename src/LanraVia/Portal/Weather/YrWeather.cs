@@ -464,7 +464,7 @@ namespace LanraVia.Portal.Weather
 
                     // The target time is the first entry's time plus the requested hours. An empty
                     // series makes First throw, and the search returns no marks.
-                    var t0 = re.properties.timeseries.First().time.AddHours(deltatimehours);;
+                    var t0 = re.properties.timeseries.First().time.AddHours(deltatimehours);
 
                     // Takes the first entry at or after the target. A target beyond the end of the
                     // series finds nothing, and no mark is added.
