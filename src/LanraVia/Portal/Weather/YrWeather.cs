@@ -40,8 +40,8 @@ namespace LanraVia.Portal.Weather
             get => "MET Norway https://yr.no";
         }
 
-        public List<Category> Categories { [MethodImpl(MethodImplOptions.NoInlining)] get => byx; }
-        private readonly List<Category> byx = new List<Category>();
+        public List<Category> Categories { [MethodImpl(MethodImplOptions.NoInlining)] get => _categories; }
+        private readonly List<Category> _categories = new List<Category>();
         #endregion
 
         #region IWeather
@@ -464,7 +464,7 @@ namespace LanraVia.Portal.Weather
 
                     // The target time is the first entry's time plus the requested hours. An empty
                     // series makes First throw, and the search returns no marks.
-                    var t0 = re.properties.timeseries.First().time.AddHours(deltatimehours);;
+                    var t0 = re.properties.timeseries.First().time.AddHours(deltatimehours);
 
                     // Takes the first entry at or after the target. A target beyond the end of the
                     // series finds nothing, and no mark is added.
