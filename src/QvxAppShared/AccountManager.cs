@@ -213,7 +213,7 @@ namespace QvxAppShared
         /// The account a portal search signs in with: the tour portal user for the tour portal,
         /// none for the others.
         /// </summary>
-        public string MBE(eSearchWhere portal)
+        public string GetPortalAccount(eSearchWhere portal)
         {
             return portal == eSearchWhere.easyROUTES ? QvxApp.OemConfig.GetTourenPortalUser : string.Empty;
         }

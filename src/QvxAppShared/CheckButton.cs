@@ -10,7 +10,7 @@ namespace QvxAppShared
         /// <summary>
         /// Shows the state without raising the click.
         /// </summary>
-        public void UcC(bool value)
+        public void SetChecked(bool value)
         {
             Checked = value;
         }

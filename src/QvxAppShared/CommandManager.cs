@@ -58,7 +58,7 @@ namespace QvxAppShared
         /// </summary>
         async void SaveNew()
         {
-            ViewModel db = (await QvxApp.ConnectionManager.Oum(LanraVia.Search.SearchParameter.eWhere.None, null)).FirstOrDefault();
+            ViewModel db = (await QvxApp.ConnectionManager.GetDatabasesAsync(LanraVia.Search.SearchParameter.eWhere.None, null)).FirstOrDefault();
             if (db == null || Selection == null)
             {
                 return;

@@ -17,7 +17,7 @@ namespace QvxAppShared
         /// The databases a search looks in: only the current one when the search is limited to
         /// the current database or category and there is one, else all of the settings.
         /// </summary>
-        public async Task<List<ViewModel>> Oum(SearchParameter.eWhere where, ViewModel currDb)
+        public async Task<List<ViewModel>> GetDatabasesAsync(SearchParameter.eWhere where, ViewModel currDb)
         {
             if (currDb != null && (where.HasFlag(SearchParameter.eWhere.DbCurrent) || where.HasFlag(SearchParameter.eWhere.TableCurrent)))
             {

@@ -59,7 +59,7 @@ namespace QvxAppShared
         /// Shows or hides the panel with the given name at the position; it is created the first
         /// time it is shown. The area is visible while one of its panels is.
         /// </summary>
-        public void WNb(MainWindowLayoutPosition position, string name, bool visible)
+        public void SetPanelVisible(MainWindowLayoutPosition position, string name, bool visible)
         {
             var panel = right.Items.Select(i => i.Control).FirstOrDefault(c => c.ID == name);
             if (panel == null && visible)

@@ -16,7 +16,7 @@ namespace QvxAppShared
         /// The layer that shows the map in a map window, and that window's map view; null for
         /// both when no window shows it.
         /// </summary>
-        public Imaging.MapLayer e56(MapEx mapex, out IMapControlQvm3 mapControl)
+        public Imaging.MapLayer FindMapLayer(MapEx mapex, out IMapControlQvm3 mapControl)
         {
             mapControl = Active._mapControlQvm3;
             var layer = (mapControl as MapControl).LoadedMaps.FirstOrDefault(l => l.MarkEx.IsSame(mapex));

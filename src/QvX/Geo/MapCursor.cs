@@ -28,7 +28,7 @@ namespace QvX.Geo
             double dLon = dLat / Math.Max(0.01, Math.Cos(position.Latitude * Math.PI / 180));
             ToWaypoint = null;
             double best = maxDistMeter;
-            foreach (ViewModel db in await QvxApp.ConnectionManager.Oum(LanraVia.Search.SearchParameter.eWhere.AddressDb, null))
+            foreach (ViewModel db in await QvxApp.ConnectionManager.GetDatabasesAsync(LanraVia.Search.SearchParameter.eWhere.AddressDb, null))
             {
                 var found = db.Connection.Query<Waypoint>("SELECT id, name, lat, lon FROM addresses WHERE lat BETWEEN ? AND ? AND lon BETWEEN ? AND ?",
                     position.Latitude - dLat, position.Latitude + dLat, position.Longitude - dLon, position.Longitude + dLon);

@@ -56,8 +56,8 @@ namespace QvxAppShared.Search
         /// <param name="visible"></param>
         public static void SetVisible(bool visible)
         {
-            QvxApp.MainWindow.WNb(MainWindowLayoutPosition.Right, nameof(MultiSearchControl), visible);
-            QvxApp.MainWindow.SearchCheckButton.UcC(visible);
+            QvxApp.MainWindow.SetPanelVisible(MainWindowLayoutPosition.Right, nameof(MultiSearchControl), visible);
+            QvxApp.MainWindow.SearchCheckButton.SetChecked(visible);
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace QvxAppShared.Search
 
             // Databases are loaded only for local-mark searches. Otherwise the worker receives
             // null.
-            List<ViewModel> allDbs = parameter.IsLocalMarks ? await QvxApp.ConnectionManager.Oum(parameter.Where, _currDb) : null;
+            List<ViewModel> allDbs = parameter.IsLocalMarks ? await QvxApp.ConnectionManager.GetDatabasesAsync(parameter.Where, _currDb) : null;
             bool usePortal = (parameter.What.HasFlag(SearchParameter.eWhat.PlaceOrAddress) || parameter.What.HasFlag(SearchParameter.eWhat.Tours) || parameter.What.HasFlag(SearchParameter.eWhat.Pois))
                              && QvxApp.AccountManager.zBW(WhereScopeResolver.ra5(parameter.Where));
             Worker worker = new Worker(QvxApp.MapsManager.Active._mapControlQvm3, _status, allDbs, _currDb, _currCatid, _currDbName, _currTableName, QvxApp.MyLocationManager.Location, usePortal);
@@ -459,7 +459,7 @@ namespace QvxAppShared.Search
                         info = parameter.Where.HasFlag(SearchParameter.eWhere.TableCurrent) && _currCatid != 0 ? StringTable.wrl3(172478) + _currTableName :
                                  parameter.Where.HasFlag(SearchParameter.eWhere.DbCurrent) && _currDb != null ? StringTable.wrl3(172478) + _currDbName : "";
 
-                        List<ViewModel> allDbs = await QvxApp.ConnectionManager.Oum(parameter.Where, _currDb);
+                        List<ViewModel> allDbs = await QvxApp.ConnectionManager.GetDatabasesAsync(parameter.Where, _currDb);
                         // The deleted-objects filter takes priority over the category filter, which is
                         // a fixed prefix plus the category id.
                         search.AddDatabaseSearch(allDbs, text, parameter.Filter.HasFlag(SearchParameter.eFilter.DeletedObjects) ? StringTable.wrl3(172506) :
@@ -500,7 +500,7 @@ namespace QvxAppShared.Search
                         {
                             // Account info is fetched once per portal and shared by all of that
                             // portal's jobs.
-                            string accountInfo = QvxApp.AccountManager.MBE(searchOn);
+                            string accountInfo = QvxApp.AccountManager.GetPortalAccount(searchOn);
 
                             if (isMultiSearch)
                             {

@@ -103,7 +103,7 @@ namespace QvxAppShared.UI.Calibration
                     // _mapControl is filled only here, through the out argument. The cursor-based
                     // actions work only after this getter has found a layer, which EnableControls
                     // makes sure of by enabling them only then.
-                    _maplayer = QvxApp.MapsManager.e56(_mapex, out _mapControl);
+                    _maplayer = QvxApp.MapsManager.FindMapLayer(_mapex, out _mapControl);
                     // Clears the cache when the layer goes away, so a disposed layer is never
                     // reused.
                     if (_maplayer != null)
