@@ -36,7 +36,7 @@ namespace QvxAccount
 			TheAccountDataCouldChanged = false;
 			var ado = new Ado();
 			Sky = new DialogEx(AppResources.TextAccount + HelperX.GetAssemblyVersion(System.Reflection.Assembly.GetExecutingAssembly()), AppResources.AccountManage, ado, Icons.User);
-			Sky.SetLink1(AppResources.TextVisitQvShop, "http://www.mapshop.example/" + (LocalizedStrings.IsGerman ? "de" : "com"));
+			Sky.SetLink(AppResources.TextVisitQvShop, "http://www.mapshop.example/" + (LocalizedStrings.IsGerman ? "de" : "com"));
 			Sky.Size = new Eto.Drawing.Size(DialogWidth, 600);
 			Sky.Resizable = true;
 			Sky.CreateLayout();

@@ -274,7 +274,7 @@ namespace QvxAppShared.Search
 
         private Control CreateToolbar()
         {
-            Button button = ToolbarExExtensions.Roo(AppResources.TextSearch, StringTable.wrl3(140388), StringTable.wrl3(116298), StringTable.wrl3(140436));
+            Button button = ToolbarExExtensions.CreateButton(AppResources.TextSearch, StringTable.wrl3(140388), StringTable.wrl3(116298), StringTable.wrl3(140436));
 
             // The menu is built anew on every click.
             button.Click += (s, e) =>
@@ -299,7 +299,7 @@ namespace QvxAppShared.Search
                 };
                 contextmenu.Items.Add(closeitem);
 
-                contextmenu.tcc(button);
+                contextmenu.ShowAt(button);
             };
 
             return new GroupedButtonToolbar(0.85f, button);

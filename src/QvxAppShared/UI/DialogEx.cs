@@ -32,7 +32,7 @@ namespace QvxAppShared.UI
             this.okAction = okAction;
         }
 
-        public void SetLink1(string text, string url)
+        public void SetLink(string text, string url)
         {
             link = new LinkButton { Text = text };
             link.Click += (s, e) => Helper.OpenUrl(url);

@@ -4,7 +4,7 @@ using Eto.Forms;
 namespace QvxAppShared.UI
 {
     /// <summary>
-    /// A check box with its text. Raises OnNewValue when its value changes, except through qNF.
+    /// A check box with its text. Raises OnNewValue when its value changes, except through SetValueSilently.
     /// </summary>
     public class LabelCheckbox : Panel
     {
@@ -33,7 +33,7 @@ namespace QvxAppShared.UI
         /// <summary>
         /// Shows the value without raising OnNewValue.
         /// </summary>
-        public void qNF(bool value)
+        public void SetValueSilently(bool value)
         {
             _silent = true;
             _checkBox.Checked = value;

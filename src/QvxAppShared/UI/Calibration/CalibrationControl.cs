@@ -164,7 +164,7 @@ namespace QvxAppShared.UI.Calibration
                 _noEvent = true;
                 _cali = value;
                 _calmodePicker.SelectedItem = _cali.CalMode;
-                _chkPointsAreWgs.qNF(_cali.CalPointsAreLatLon);
+                _chkPointsAreWgs.SetValueSilently(_cali.CalPointsAreLatLon);
                 _statusCali.Text = _cali.IsCalibrated
                     ? _cali.ToString()
                     : LanraVia.Localization.AppResources.CalIncomplete + Imaging.StringTable.wrl3(5766) + _cali.ReasonIfCaliNotOk;

@@ -7,7 +7,7 @@ namespace QvxAppShared.UI.Controls
         /// <summary>
         /// Opens the menu at the control.
         /// </summary>
-        public void tcc(Control control)
+        public void ShowAt(Control control)
         {
             Show(control);
         }

@@ -8,7 +8,7 @@ namespace QvxAppShared.UI.Controls
         /// A toolbar button with text, id and tool tip. icon names its picture, which this build
         /// doesn't ship.
         /// </summary>
-        public static Button Roo(string text, string id, string toolTip, string icon)
+        public static Button CreateButton(string text, string id, string toolTip, string icon)
         {
             return new Button { Text = text, ID = id, ToolTip = toolTip };
         }
