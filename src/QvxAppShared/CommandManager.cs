@@ -130,7 +130,7 @@ namespace QvxAppShared
             {
                 return;
             }
-            string name = await Ask.f6V(AppResources.RenameText, mark.Name);
+            string name = await Ask.ForTextAsync(AppResources.RenameText, mark.Name);
             if (name == null)
             {
                 return;

@@ -227,22 +227,22 @@ namespace QvxAppShared.Search
 
             if (para.ResultColumns.Contains(SearchParameter.eResultColumns.PortalInfo))
             {
-                _resultList.Columns.Add(PresenterExtensions.oin(StringTable.wrl3(140232), AppResources.Info, StringTable.wrl3(140232)));
+                _resultList.Columns.Add(PresenterExtensions.CreateTextColumn(StringTable.wrl3(140232), AppResources.Info, StringTable.wrl3(140232)));
             }
 
             if (para.ResultColumns.Contains(SearchParameter.eResultColumns.Location))
             {
-                _resultList.Columns.Add(PresenterExtensions.oin(StringTable.wrl3(140244), AppResources.TextLocation, StringTable.wrl3(140244)));
+                _resultList.Columns.Add(PresenterExtensions.CreateTextColumn(StringTable.wrl3(140244), AppResources.TextLocation, StringTable.wrl3(140244)));
             }
 
             if (para.ResultColumns.Contains(SearchParameter.eResultColumns.NaviDist))
             {
-                _resultList.Columns.Add(PresenterExtensions.oin(StringTable.wrl3(140264), AppResources.NaviDistance, StringTable.wrl3(140284)));
+                _resultList.Columns.Add(PresenterExtensions.CreateTextColumn(StringTable.wrl3(140264), AppResources.NaviDistance, StringTable.wrl3(140284)));
             }
 
             if (para.ResultColumns.Contains(SearchParameter.eResultColumns.MapScale))
             {
-                _resultList.Columns.Add(PresenterExtensions.oin(StringTable.wrl3(140314), AppResources.MapScale1, StringTable.wrl3(140352), TextAlignment.Right));
+                _resultList.Columns.Add(PresenterExtensions.CreateTextColumn(StringTable.wrl3(140314), AppResources.MapScale1, StringTable.wrl3(140352), TextAlignment.Right));
             }
 
             if (para.ResultColumns.Contains(SearchParameter.eResultColumns.Datetime))
@@ -252,7 +252,7 @@ namespace QvxAppShared.Search
 
             if (para.ResultColumns.Contains(SearchParameter.eResultColumns.TextSource))
             {
-                _resultList.Columns.Add(PresenterExtensions.oin(StringTable.wrl3(140372), AppResources.TextSource, StringTable.wrl3(140372)));
+                _resultList.Columns.Add(PresenterExtensions.CreateTextColumn(StringTable.wrl3(140372), AppResources.TextSource, StringTable.wrl3(140372)));
             }
 
             _resultList.SetCursorOnDoubleClick = true;
@@ -284,7 +284,7 @@ namespace QvxAppShared.Search
                 item.Click += (sender, args) =>
                 {
                     // "New" clears the results, resets the options and empties the status text.
-                    _resultList.NiX();
+                    _resultList.ClearItems();
                     _options.YHh();
                     _status.ReportProgress("", eReportStatus.Info);
                 };
@@ -324,7 +324,7 @@ namespace QvxAppShared.Search
             // The listener is removed before searching and added again only when there are hits
             // and the search text is empty. Removing first prevents a double subscription.
             _options._searchterm.KeyUp -= OnSearchtermKeyUp;
-            _resultList.NiX();
+            _resultList.ClearItems();
 
             // Databases are loaded only for local-mark searches. Otherwise the worker receives
             // null.
@@ -345,9 +345,9 @@ namespace QvxAppShared.Search
             // ordered by distance. Distance shows when they are ordered by distance and the search
             // is not in AddressDb. Info shows only for AddressDb. For example, AddressDb ordered
             // by distance shows only Info.
-            _resultList.Ti6(AppResources.TextLocation, !_results.OrderByDist);
-            _resultList.Ti6(AppResources.NaviDistance, _results.OrderByDist && !useDat);
-            _resultList.Ti6(AppResources.Info, useDat);
+            _resultList.SetColumnVisible(AppResources.TextLocation, !_results.OrderByDist);
+            _resultList.SetColumnVisible(AppResources.NaviDistance, _results.OrderByDist && !useDat);
+            _resultList.SetColumnVisible(AppResources.Info, useDat);
 
             if (_results.HasResult)
             {
@@ -535,7 +535,7 @@ namespace QvxAppShared.Search
                     // so the coordinate and coordinate-only returns above leave the previous
                     // results on screen.
                     _options._searchterm.KeyUp -= OnSearchtermKeyUp;
-                    _resultList.NiX();
+                    _resultList.ClearItems();
 
                     _status.Restart();
                     _status.ReportProgress(AppResources.FindBusy + StringTable.wrl3(1304) + info, eReportStatus.Busy);
@@ -546,8 +546,8 @@ namespace QvxAppShared.Search
                     // Found with status
                     if (_results.HasResult)
                     {
-                        _resultList.Ti6(AppResources.TextLocation, radius == 0);
-                        _resultList.Ti6(AppResources.NaviDistance, radius > 0);
+                        _resultList.SetColumnVisible(AppResources.TextLocation, radius == 0);
+                        _resultList.SetColumnVisible(AppResources.NaviDistance, radius > 0);
                         FillResultList();
 
                         _status.ReportProgress(_results.Status + StringTable.wrl3(1304) + info, eReportStatus.Done);
@@ -604,7 +604,7 @@ namespace QvxAppShared.Search
                 IEnumerable<SearchTreeGridItem> all = !string.IsNullOrEmpty(filter) ? _results.Marks.Where(m => QvX.Extensions.ContainsCaseInvariant(m.Mark.Name, filter)).Select(m => new SearchTreeGridItem(m)) :
                                                                                  _results.Marks.Select(m => new SearchTreeGridItem(m));
 
-                IEnumerable<SearchTreeGridItem> all2 = col != null ? col.zryA<SearchTreeGridItem>(all) : all;
+                IEnumerable<SearchTreeGridItem> all2 = col != null ? col.SortItems<SearchTreeGridItem>(all) : all;
 
                 TreeGridItemCollection coll = new TreeGridItemCollection();
                 coll.AddRange(all2);
@@ -753,7 +753,7 @@ namespace QvxAppShared.Search
         /// <returns></returns>
         public async Task UpdateAfterChange(Selection selection, Control sender, WhatsChanging info)
         {
-            await _resultList.fi0(selection);
+            await _resultList.ReloadItemsAsync(selection);
         }
 
         public async Task UpdateAfterNew(Selection selection, bool alsCopy)

@@ -213,9 +213,9 @@ namespace QvxAppShared.UI.Calibration
                 Size = new Size(300, 200),
             };
             _grid.Size = new Size(400, 200);
-            _grid.Columns.Add(PresenterExtensions.oin(Imaging.StringTable.wrl3(122836), Imaging.StringTable.wrl3(122836), null, TextAlignment.Left, false, 0));
-            _grid.Columns.Add(PresenterExtensions.oin(Imaging.StringTable.wrl3(153490), Imaging.StringTable.wrl3(153548), null, TextAlignment.Center, false, 110));
-            _grid.Columns.Add(PresenterExtensions.oin(Imaging.StringTable.wrl3(153568), Imaging.StringTable.wrl3(153590), null, TextAlignment.Center, true, 200));
+            _grid.Columns.Add(PresenterExtensions.CreateTextColumn(Imaging.StringTable.wrl3(122836), Imaging.StringTable.wrl3(122836), null, TextAlignment.Left, false, 0));
+            _grid.Columns.Add(PresenterExtensions.CreateTextColumn(Imaging.StringTable.wrl3(153490), Imaging.StringTable.wrl3(153548), null, TextAlignment.Center, false, 110));
+            _grid.Columns.Add(PresenterExtensions.CreateTextColumn(Imaging.StringTable.wrl3(153568), Imaging.StringTable.wrl3(153590), null, TextAlignment.Center, true, 200));
 
             _grid.CellEdited += (sender, e) =>
             {
@@ -494,7 +494,7 @@ namespace QvxAppShared.UI.Calibration
         {
             var m = _mapex.Mark as MapItem;
             // The file dialog starts in the folder of the map's own file.
-            var wfile = QvxAppShared.UI.Xplorer.Dialogs.OpenFileDialogEx.jDX(QvxAppShared.UI.Xplorer.Dialogs.FileDialogPurpose.Unspecified, Imaging.StringTable.wrl3(177792), System.IO.Path.GetDirectoryName(m.Url), null);
+            var wfile = QvxAppShared.UI.Xplorer.Dialogs.OpenFileDialogEx.ChooseFile(QvxAppShared.UI.Xplorer.Dialogs.FileDialogPurpose.Unspecified, Imaging.StringTable.wrl3(177792), System.IO.Path.GetDirectoryName(m.Url), null);
             if (!string.IsNullOrEmpty(wfile))
             {
                 Worldfile.ApplyCalPointsFromWorldfile(m, wfile);
@@ -511,7 +511,7 @@ namespace QvxAppShared.UI.Calibration
 
             Coordinate ws = Coordinate.Empty;
             string c = QvX.Geo.Units.ToStringCoo(ws);
-            var cs = await QvxAppShared.UI.Xplorer.Dialogs.Ask.f6V(string.Format(AppResources.CaliAddpointEnterCoo, xy.Item1, xy.Item2),c);
+            var cs = await QvxAppShared.UI.Xplorer.Dialogs.Ask.ForTextAsync(string.Format(AppResources.CaliAddpointEnterCoo, xy.Item1, xy.Item2),c);
             if (Coordinatesystems.TryParse(cs, ref ws))
             {
                 // Create takes latitude and longitude first, then the pixel x and y from the

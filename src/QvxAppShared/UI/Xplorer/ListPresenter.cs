@@ -68,7 +68,7 @@ namespace QvxAppShared.UI.Xplorer
         /// <summary>
         /// Empties the list.
         /// </summary>
-        public void NiX()
+        public void ClearItems()
         {
             DataStore = new TreeGridItemCollection();
         }
@@ -76,7 +76,7 @@ namespace QvxAppShared.UI.Xplorer
         /// <summary>
         /// Shows or hides the column with the header.
         /// </summary>
-        public void Ti6(string header, bool visible)
+        public void SetColumnVisible(string header, bool visible)
         {
             foreach (GridColumn column in Columns.Where(c => c.HeaderText == header))
             {
@@ -87,7 +87,7 @@ namespace QvxAppShared.UI.Xplorer
         /// <summary>
         /// Shows the marks of selection again after they were changed.
         /// </summary>
-        public async Task fi0(Selection selection)
+        public async Task ReloadItemsAsync(Selection selection)
         {
             foreach (ListPresenterItem item in ((TreeGridItemCollection)DataStore).OfType<ListPresenterItem>().Where(i => selection.Contains(i.MarkEx)))
             {

@@ -9,7 +9,7 @@ namespace QvxAppShared.UI.Xplorer
         /// A text column with id and header; toolTip is shown over the header. A width of 0 leaves
         /// the width to the grid.
         /// </summary>
-        public static PresenterGridColumn oin(string id, string header, string toolTip, TextAlignment alignment = TextAlignment.Left, bool editable = false, int width = 0)
+        public static PresenterGridColumn CreateTextColumn(string id, string header, string toolTip, TextAlignment alignment = TextAlignment.Left, bool editable = false, int width = 0)
         {
             var column = new PresenterGridColumn(id, header, alignment) { HeaderToolTip = toolTip, Editable = editable };
             if (width > 0)

@@ -20,7 +20,7 @@ namespace QvxAppShared.UI.Xplorer
         /// <summary>
         /// The rows ordered by this column.
         /// </summary>
-        public IEnumerable<T> zryA<T>(IEnumerable<T> items) where T : ListPresenterItem
+        public IEnumerable<T> SortItems<T>(IEnumerable<T> items) where T : ListPresenterItem
         {
             return items.OrderBy(item => item.SortValue(HeaderText));
         }

@@ -9,7 +9,7 @@ namespace QvxAppShared.UI.Xplorer.Dialogs
         /// Asks for a text, starting with the one given: what was entered when the user answers
         /// OK, else null.
         /// </summary>
-        public static async Task<string> f6V(string question, string text)
+        public static async Task<string> ForTextAsync(string question, string text)
         {
             string answer = null;
             var box = new TextBox { Text = text };

@@ -18,7 +18,7 @@ namespace QvxAppShared.UI.Xplorer.Dialogs
         /// none is chosen.
         /// </summary>
         /// <param name="purpose">what the file is for; not used</param>
-        public static string jDX(FileDialogPurpose purpose, string title, string folder, FileFilter filter)
+        public static string ChooseFile(FileDialogPurpose purpose, string title, string folder, FileFilter filter)
         {
             var dialog = new OpenFileDialog { Title = title, Directory = new Uri(folder) };
             if (filter != null)
