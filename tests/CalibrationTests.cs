@@ -61,7 +61,7 @@ namespace DrasaZaX.Tests
         public void PanelShowsMapCalibrationAndAddsSetsDeletesPoints()
         {
             // 0.01° a pixel, the upper left pixel at N 47° E 8°
-            var map = MapSourceFactory.MLQ(MakeMap(200, 100, "0.01\n0\n0\n-0.01\n8\n47\n"), null);
+            var map = MapSourceFactory.LoadImageMap(MakeMap(200, 100, "0.01\n0\n0\n-0.01\n8\n47\n"), null);
             var mapControl = (MapControl)QvxApp.MapsManager.Active._mapControlQvm3;
             var layer = new MapLayer(new MapEx { Mark = map });
             mapControl.LoadedMaps.Add(layer);

@@ -374,7 +374,7 @@ namespace QvxAppShared.UI.Calibration
                 // The map source is loaded off the UI thread, and progress goes to the button.
                 // Exceptions from loading or from applying the result end up in the catch and are
                 // shown on the button.
-                await Task.Run(() => newmap = MapSourceFactory.MLQ(file, _reimportButton.ReportProgress));
+                await Task.Run(() => newmap = MapSourceFactory.LoadImageMap(file, _reimportButton.ReportProgress));
 
                 // The setter only swaps _cali and does not touch the grid, so UpdateGrid must run
                 // before onChange. Otherwise the getter inside onChange would put the old map's

@@ -13,7 +13,7 @@ namespace QvxMapShared.Maps.Source
         /// Loads a map image file (any image Eto reads) and its calibration from the world file
         /// beside it, if there is one. A calibrated map gets its outline and area.
         /// </summary>
-        public static MapItem MLQ(string file, ReportProgressDelegate reportProgress)
+        public static MapItem LoadImageMap(string file, ReportProgressDelegate reportProgress)
         {
             reportProgress?.Invoke(Path.GetFileName(file), eReportStatus.Busy, 0);
             var map = new MapItem { Name = Path.GetFileNameWithoutExtension(file), Url = Path.GetFullPath(file) };
