@@ -36,7 +36,7 @@ namespace QvxAccount
 			TheAccountDataCouldChanged = false;
 			var panel = new AccountPanel();
 			AccountDialog = new DialogEx(AppResources.TextAccount + HelperX.GetAssemblyVersion(System.Reflection.Assembly.GetExecutingAssembly()), AppResources.AccountManage, panel, Icons.User);
-			AccountDialog.SetLink1(AppResources.TextVisitQvShop, "http://www.mapshop.example/" + (LocalizedStrings.IsGerman ? "de" : "com"));
+			AccountDialog.SetLink(AppResources.TextVisitQvShop, "http://www.mapshop.example/" + (LocalizedStrings.IsGerman ? "de" : "com"));
 			AccountDialog.Size = new Eto.Drawing.Size(DialogWidth, 600);
 			AccountDialog.Resizable = true;
 			AccountDialog.CreateLayout();

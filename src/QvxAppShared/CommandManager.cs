@@ -58,7 +58,7 @@ namespace QvxAppShared
         /// </summary>
         async void SaveNew()
         {
-            ViewModel db = (await QvxApp.ConnectionManager.Oum(LanraVia.Search.SearchParameter.eWhere.None, null)).FirstOrDefault();
+            ViewModel db = (await QvxApp.ConnectionManager.GetDatabasesAsync(LanraVia.Search.SearchParameter.eWhere.None, null)).FirstOrDefault();
             if (db == null || Selection == null)
             {
                 return;
@@ -130,7 +130,7 @@ namespace QvxAppShared
             {
                 return;
             }
-            string name = await Ask.f6V(AppResources.RenameText, mark.Name);
+            string name = await Ask.ForTextAsync(AppResources.RenameText, mark.Name);
             if (name == null)
             {
                 return;

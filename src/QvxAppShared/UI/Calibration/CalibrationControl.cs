@@ -103,7 +103,7 @@ namespace QvxAppShared.UI.Calibration
                     // _mapControl is filled only here, through the out argument. The cursor-based
                     // actions work only after this getter has found a layer, which EnableControls
                     // makes sure of by enabling them only then.
-                    _maplayer = QvxApp.MapsManager.e56(_mapex, out _mapControl);
+                    _maplayer = QvxApp.MapsManager.FindMapLayer(_mapex, out _mapControl);
                     // Clears the cache when the layer goes away, so a disposed layer is never
                     // reused.
                     if (_maplayer != null)
@@ -164,7 +164,7 @@ namespace QvxAppShared.UI.Calibration
                 _noEvent = true;
                 _cali = value;
                 _calmodePicker.SelectedItem = _cali.CalMode;
-                _chkPointsAreWgs.qNF(_cali.CalPointsAreLatLon);
+                _chkPointsAreWgs.SetValueSilently(_cali.CalPointsAreLatLon);
                 _statusCali.Text = _cali.IsCalibrated
                     ? _cali.ToString()
                     : LanraVia.Localization.AppResources.CalIncomplete + Imaging.StringTable.wrl3(5766) + _cali.ReasonIfCaliNotOk;
@@ -213,9 +213,9 @@ namespace QvxAppShared.UI.Calibration
                 Size = new Size(300, 200),
             };
             _grid.Size = new Size(400, 200);
-            _grid.Columns.Add(PresenterExtensions.oin(Imaging.StringTable.wrl3(122836), Imaging.StringTable.wrl3(122836), null, TextAlignment.Left, false, 0));
-            _grid.Columns.Add(PresenterExtensions.oin(Imaging.StringTable.wrl3(153490), Imaging.StringTable.wrl3(153548), null, TextAlignment.Center, false, 110));
-            _grid.Columns.Add(PresenterExtensions.oin(Imaging.StringTable.wrl3(153568), Imaging.StringTable.wrl3(153590), null, TextAlignment.Center, true, 200));
+            _grid.Columns.Add(PresenterExtensions.CreateTextColumn(Imaging.StringTable.wrl3(122836), Imaging.StringTable.wrl3(122836), null, TextAlignment.Left, false, 0));
+            _grid.Columns.Add(PresenterExtensions.CreateTextColumn(Imaging.StringTable.wrl3(153490), Imaging.StringTable.wrl3(153548), null, TextAlignment.Center, false, 110));
+            _grid.Columns.Add(PresenterExtensions.CreateTextColumn(Imaging.StringTable.wrl3(153568), Imaging.StringTable.wrl3(153590), null, TextAlignment.Center, true, 200));
 
             _grid.CellEdited += (sender, e) =>
             {
@@ -374,7 +374,7 @@ namespace QvxAppShared.UI.Calibration
                 // The map source is loaded off the UI thread, and progress goes to the button.
                 // Exceptions from loading or from applying the result end up in the catch and are
                 // shown on the button.
-                await Task.Run(() => newmap = MapSourceFactory.MLQ(file, _reimportButton.ReportProgress));
+                await Task.Run(() => newmap = MapSourceFactory.LoadImageMap(file, _reimportButton.ReportProgress));
 
                 // The setter only swaps _cali and does not touch the grid, so UpdateGrid must run
                 // before onChange. Otherwise the getter inside onChange would put the old map's
@@ -494,7 +494,7 @@ namespace QvxAppShared.UI.Calibration
         {
             var m = _mapex.Mark as MapItem;
             // The file dialog starts in the folder of the map's own file.
-            var wfile = QvxAppShared.UI.Xplorer.Dialogs.OpenFileDialogEx.jDX(QvxAppShared.UI.Xplorer.Dialogs.FileDialogPurpose.Unspecified, Imaging.StringTable.wrl3(177792), System.IO.Path.GetDirectoryName(m.Url), null);
+            var wfile = QvxAppShared.UI.Xplorer.Dialogs.OpenFileDialogEx.ChooseFile(QvxAppShared.UI.Xplorer.Dialogs.FileDialogPurpose.Unspecified, Imaging.StringTable.wrl3(177792), System.IO.Path.GetDirectoryName(m.Url), null);
             if (!string.IsNullOrEmpty(wfile))
             {
                 Worldfile.ApplyCalPointsFromWorldfile(m, wfile);
@@ -511,7 +511,7 @@ namespace QvxAppShared.UI.Calibration
 
             Coordinate ws = Coordinate.Empty;
             string c = QvX.Geo.Units.ToStringCoo(ws);
-            var cs = await QvxAppShared.UI.Xplorer.Dialogs.Ask.f6V(string.Format(AppResources.CaliAddpointEnterCoo, xy.Item1, xy.Item2),c);
+            var cs = await QvxAppShared.UI.Xplorer.Dialogs.Ask.ForTextAsync(string.Format(AppResources.CaliAddpointEnterCoo, xy.Item1, xy.Item2),c);
             if (Coordinatesystems.TryParse(cs, ref ws))
             {
                 // Create takes latitude and longitude first, then the pixel x and y from the
