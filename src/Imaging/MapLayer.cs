@@ -24,7 +24,7 @@ namespace Imaging
         /// Takes over a change made on mapex, a MapEx of the same map: for Calpoints, whether the
         /// calibration points are drawn.
         /// </summary>
-        public void XqQC(MapEx mapex, WhatsChanging changing)
+        public void OnMarkChanged(MapEx mapex, WhatsChanging changing)
         {
             if (changing == WhatsChanging.Calpoints)
                 (MarkEx as MapEx).ShowCalpoints = mapex.ShowCalpoints;
@@ -33,7 +33,7 @@ namespace Imaging
         /// <summary>
         /// The position of a map pixel, or null while the map is not calibrated.
         /// </summary>
-        public Coordinate QLv(CalibrationInfo.PointXY pixel)
+        public Coordinate ToCoordinate(CalibrationInfo.PointXY pixel)
         {
             var cali = (MarkEx.Mark as MapItem).Calibration;
             return cali.IsCalibrated && pixel.IsOk ? cali.ToCoordinate(pixel.X.Value, pixel.Y.Value) : null;

@@ -37,7 +37,7 @@ namespace QvxAppShared.Maps
         /// </summary>
         public void MoveCursorTo(Imaging.MapLayer layer, double x, double y)
         {
-            var c = layer.QLv(new CalibrationInfo.PointXY { X = x, Y = y }) ?? new Coordinate(double.NaN, double.NaN);
+            var c = layer.ToCoordinate(new CalibrationInfo.PointXY { X = x, Y = y }) ?? new Coordinate(double.NaN, double.NaN);
             c.More = new CoordinateMore { Pixel = Tuple.Create(x, y) };
             CursorLocation = c;
         }

@@ -54,7 +54,7 @@ namespace QvX.Db
         /// <summary>
         /// The map file to load again, or null with the reason in errmsg.
         /// </summary>
-        public string qLp(out string errmsg)
+        public string GetFileToReload(out string errmsg)
         {
             errmsg = null;
             if (string.IsNullOrEmpty(Url))

@@ -260,7 +260,7 @@ namespace QvxAppShared.UI.Calibration
                 if (MapLayer != null)
                 {
                     _mapex.ShowCalpoints = _chkCalpoints.Value.Value;
-                    MapLayer.XqQC(_mapex, WhatsChanging.Calpoints);
+                    MapLayer.OnMarkChanged(_mapex, WhatsChanging.Calpoints);
                 }
                 EnableControls();
             };
@@ -362,7 +362,7 @@ namespace QvxAppShared.UI.Calibration
         {
 
             // An empty path means nothing can be reloaded. errmsg then holds the reason.
-            var file = (_mapex.Mark as MapItem).qLp(out string errmsg);
+            var file = (_mapex.Mark as MapItem).GetFileToReload(out string errmsg);
             if (string.IsNullOrEmpty(file))
             {
                 _reimportButton.ReportProgress(errmsg, QvX.eReportStatus.Idle, 0);
@@ -566,7 +566,7 @@ namespace QvxAppShared.UI.Calibration
 
         private void _showButton_Click(object sender, EventArgs e)
         {
-            var  coo = _maplayer?.QLv(SelectedPoint.CalPoint.MapPoint);
+            var  coo = _maplayer?.ToCoordinate(SelectedPoint.CalPoint.MapPoint);
             // Nothing moves when there is no layer or no position comes back.
             if (coo != null)
                 _mapControl.Center = coo;
