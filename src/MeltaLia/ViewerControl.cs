@@ -30,22 +30,22 @@ namespace MeltaLia
 
         #region events
 
-        private MoveOverEventHandler dnd;
+        private MoveOverEventHandler _moveOver;
 
         /// <summary>
         ///  現在のマウスカーソルの座標を返します
         /// </summary>
         public event MoveOverEventHandler MoveOver
         {
-            add => dnd += value;
-            remove => dnd -= value;
+            add => _moveOver += value;
+            remove => _moveOver -= value;
         }
 
-        private ZoomChangedEventHandler dne;
+        private ZoomChangedEventHandler _zoomChanged;
         public event ZoomChangedEventHandler ZoomChanged
         {
-            add => dne += value;
-            remove => dne -= value;
+            add => _zoomChanged += value;
+            remove => _zoomChanged -= value;
         }
         #endregion
 
@@ -160,7 +160,7 @@ namespace MeltaLia
             // 100 and cursor X 50, the pixel is 50/2+100 = 125.
             var Px = (e.Location.X - _destRect.X) / Zfactor + _sourceRect.X;
             var Py = (e.Location.Y - _destRect.Y) / Zfactor + _sourceRect.Y;
-            dnd?.Invoke(Px, Py);
+            _moveOver?.Invoke(Px, Py);
         }
 
         protected override void OnMouseWheel(MouseEventArgs e)
@@ -246,7 +246,7 @@ namespace MeltaLia
                 _oldZfactor = Zfactor;
                 Zfactor *= factor;
                 DrawPic(center_x, center_y); // 倍率を元に表示サイズを変更
-                dne?.Invoke(Zfactor);
+                _zoomChanged?.Invoke(Zfactor);
             }
         }
 
@@ -256,7 +256,7 @@ namespace MeltaLia
             _oldZfactor = Zfactor;
             Zfactor = newfactor;
             DrawPic(center_x, center_y); // 倍率を元に表示サイズを変更
-            dne?.Invoke(Zfactor);
+            _zoomChanged?.Invoke(Zfactor);
         }
 
         public float FactorZoomAll
@@ -283,8 +283,8 @@ namespace MeltaLia
         {
             // Drag distances are in screen pixels; dividing by Zfactor turns them into image
             // pixels, so the picture follows the cursor at any zoom.
-            _sourceRect.X = (float)(_sourceRect.X + dx / Zfactor);
-            _sourceRect.Y = (float)(_sourceRect.Y + dy / Zfactor);
+            _sourceRect.X = _sourceRect.X + dx / Zfactor;
+            _sourceRect.Y = _sourceRect.Y + dy / Zfactor;
             // A center of 0,0 makes the zoom correction zero, so only the offset applied above
             // moves the view.
             DrawPic(0, 0);
