@@ -7,7 +7,7 @@ using QvxMapShared.Maps.World;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using tsV = System.Threading;
+using System.Threading;
 
 
 namespace G4
@@ -36,8 +36,8 @@ namespace G4
 			// are marked undone and the cache is cleared.
 			if (MapSource.MarkEx is QvX.Db.MapEx && (MapSource.MarkEx.Mark as QvX.Db.MapItem).UseServerAuto)
 			{
-				int onfimss = 2 * 60 * 1000;
-				UpdateTimer = new System.Threading.Timer((arg) => { ResetDone(); }, null, onfimss, onfimss);
+				int intervalMs = 2 * 60 * 1000;
+				UpdateTimer = new System.Threading.Timer((arg) => { ResetDone(); }, null, intervalMs, intervalMs);
 			}
 		}
 
@@ -160,8 +160,8 @@ namespace G4
 			{
 				if (!keys.ContainsKey(key.Key))
 				{
-					JobsOpen.TryRemove(key.Key, out var _foi);
-					_foi.CTS.Cancel();
+					JobsOpen.TryRemove(key.Key, out var removedJob);
+					removedJob.CTS.Cancel();
 				}
 			}
 

@@ -6,7 +6,7 @@ using QvxMapShared.Maps.Source;
 using QvxMapShared.Maps.World;
 using System;
 using System.Threading.Tasks;
-using tsV = System.Threading;
+using System.Threading;
 
 namespace G4
 {

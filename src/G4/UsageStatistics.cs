@@ -58,7 +58,7 @@ namespace G4
 
 			// Fire-and-forget: the task is never awaited, so callers never block and never see
 			// send failures.
-			var _tasi = Task.Run(
+			_ = Task.Run(
 				async () =>
 				{
 					// Any failure while building or posting is swallowed so counting can never
@@ -71,7 +71,7 @@ namespace G4
 							Info1 = info1.Filter_09azAZ(), Info2 = info2.Filter_09azAZ(), Int1 = int1, Int2 = (int)QvxApp.ActualVersion.GetVersion() };
 						var data = send.SerialiseJsonString();
 
-						var c = await QvxHttpClient.PostBase(eQvXcAccountSvc.Drasazacircle_UsageMeasure, data).ConfigureAwait(false);
+						await QvxHttpClient.PostBase(eQvXcAccountSvc.Drasazacircle_UsageMeasure, data).ConfigureAwait(false);
 					}
 					catch (System.Exception) { }
 				});
