@@ -58,13 +58,13 @@ namespace Imaging {
 			int dst = 0, mx = Height();
 			int wid = Width;
 			int src = 0;
-			int pWid = ArrayHelper.Height<RgbaValue<byte>>(d), qWid = ArrayHelper.Width<RgbaValue<byte>>(d);
-			int lWid = qWid;
-			int srw = pWid;
+			int srcHeight = ArrayHelper.Height<RgbaValue<byte>>(d), srcWidth = ArrayHelper.Width<RgbaValue<byte>>(d);
+			int copyWidth = srcWidth;
+			int srw = srcHeight;
 
 			if (dx < 0) {
 				//下へズラす
-				src += Math.Abs(dx) * qWid;
+				src += Math.Abs(dx) * srcWidth;
 				srw -= Math.Abs(dx);
 			} else if (dx > 0) {
 				dst += dx * wid;
@@ -75,33 +75,32 @@ namespace Imaging {
 
 			if (dy < 0) {
 				src += Math.Abs(dy);
-				lWid -= Math.Abs(dy);
+				copyWidth -= Math.Abs(dy);
 			} else if (dy > 0) {
-				int aaa = dy;
-				dst += aaa;
-				if ((aaa + qWid) > wid) {
-					lWid = wid - aaa;
+				dst += dy;
+				if ((dy + srcWidth) > wid) {
+					copyWidth = wid - dy;
 				}
 			}
-			if (lWid < 1 || srw < 1) {
+			if (copyWidth < 1 || srw < 1) {
 				return;
 			}
-			int maa = Height();
-			if (srw > maa) {
-				srw = maa;
+			int height = Height();
+			if (srw > height) {
+				srw = height;
 			}
-			if (lWid > Width) {
-				lWid = Width;
+			if (copyWidth > Width) {
+				copyWidth = Width;
 			}
 			Action<int, int, int> act = (destptr, srcptr, count) => {
 				for (int i = 0; i < count; i++) {
-					var e = d[srcptr/qWid, (srcptr%qWid) + i];
+					var e = d[srcptr/srcWidth, (srcptr%srcWidth) + i];
 					this.GetPixels()[destptr/wid,(destptr%wid)+i] = new PixelColor<byte>(e.B,e.G,e.R);
 				}
 			};
 			for (int i = 0; i < srw; ++i) {
-				act(dst, src, lWid);
-				src+=qWid;
+				act(dst, src, copyWidth);
+				src+=srcWidth;
 				dst+=wid;
 			}
 		}
