@@ -88,21 +88,21 @@ namespace Imaging
         /// PutText and GetTextSize.
         /// </summary>
         [DllImport("libopencv_world.3.2.0.dylib", CallingConvention = CallingConvention.StdCall, EntryPoint = "cvInitFont", PreserveSig = true)]
-        public static extern void InitFont(ref ImageSpec font, FontFace fontFace, double horizontalScale, double verticalScale, double shear, int thickness, LineType lineType);
+        public static extern void InitFont(ref NativeFont font, FontFace fontFace, double horizontalScale, double verticalScale, double shear, int thickness, LineType lineType);
 
         /// <summary>
         /// The text is marshalled as a single-byte string, so characters outside that encoding do
         /// not reach the library as written.
         /// </summary>
         [DllImport("libopencv_world.3.2.0.dylib", CallingConvention = CallingConvention.StdCall, EntryPoint = "cvPutText", PreserveSig = true)]
-        public static extern unsafe void PutText(NativeImage* image, [MarshalAs(UnmanagedType.LPStr)] string text, Point origin, ref ImageSpec font, Scalar color);
+        public static extern unsafe void PutText(NativeImage* image, [MarshalAs(UnmanagedType.LPStr)] string text, Point origin, ref NativeFont font, Scalar color);
 
         /// <summary>
         /// Writes the text box size and the distance from baseline to the bottom into the two ref
         /// arguments.
         /// </summary>
         [DllImport("libopencv_world.3.2.0.dylib", CallingConvention = CallingConvention.StdCall, EntryPoint = "cvGetTextSize", PreserveSig = true)]
-        public static extern void GetTextSize([MarshalAs(UnmanagedType.LPStr)] string text, ref ImageSpec font, ref ResizeOptions textSize, ref int baseline);
+        public static extern void GetTextSize([MarshalAs(UnmanagedType.LPStr)] string text, ref NativeFont font, ref ResizeOptions textSize, ref int baseline);
 
     }
 

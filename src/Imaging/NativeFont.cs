@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 
 namespace Imaging {
-	public struct ImageSpec {
+	public struct NativeFont {
 		private IntPtr handle;
 		Scalar color;
 
@@ -21,37 +21,37 @@ namespace Imaging {
 		LineType lineType;
 
 
-		public ImageSpec(FontFace a, double d, double e, int f = 1) {
-			this = new ImageSpec();
-			NativeCv.InitFont(ref this, a, d, e, 0, f, LineType.Line8);
+		public NativeFont(FontFace face, double horizontalScale, double verticalScale, int thickness = 1) {
+			this = new NativeFont();
+			NativeCv.InitFont(ref this, face, horizontalScale, verticalScale, 0, thickness, LineType.Line8);
 		}
 
-		public ResizeOptions ParseFormat(string path,ref int psz) {
-			ResizeOptions zt;
-			zt = new ResizeOptions();
-			NativeCv.GetTextSize(path,ref this,ref zt,ref psz);
-			return zt;
+		public ResizeOptions GetTextSize(string text,ref int baseline) {
+			ResizeOptions textSize;
+			textSize = new ResizeOptions();
+			NativeCv.GetTextSize(text,ref this,ref textSize,ref baseline);
+			return textSize;
 		}
 
 		#region Static fields
-		public static ImageSpec Double;
-		public static ImageSpec Half;
-		public static ImageSpec Quarter;
-		static ImageSpec() {
-			Double = new ImageSpec(FontFace.NTMCustom, 1, 2);
-			Half = new ImageSpec(FontFace.NTMCustom, 1, 1.0 / 2);
-			Quarter = new ImageSpec(FontFace.NTMCustom, 1, 1.0 / 4);
+		public static NativeFont Double;
+		public static NativeFont Half;
+		public static NativeFont Quarter;
+		static NativeFont() {
+			Double = new NativeFont(FontFace.NTMCustom, 1, 2);
+			Half = new NativeFont(FontFace.NTMCustom, 1, 1.0 / 2);
+			Quarter = new NativeFont(FontFace.NTMCustom, 1, 1.0 / 4);
 		}
 		#endregion
 
 		#region old functions
-		public void ParseDimensions(string filename, out int pix_num, out int hight_num, out int q) {
-			ResizeOptions zt; zt = new ResizeOptions();
-			q = 0;
-			NativeCv.GetTextSize(filename, ref this, ref zt, ref q);
-			pix_num = zt.Width;
-			hight_num = zt.Height();
+		public void GetTextSize(string text, out int width, out int height, out int baseline) {
+			ResizeOptions textSize; textSize = new ResizeOptions();
+			baseline = 0;
+			NativeCv.GetTextSize(text, ref this, ref textSize, ref baseline);
+			width = textSize.Width;
+			height = textSize.Height();
 		}
 		#endregion
-	}//struct ImageSpec
+	}//struct NativeFont
 }

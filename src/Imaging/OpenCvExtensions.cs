@@ -206,7 +206,7 @@ namespace Imaging
                 handles[i].Free();
         }
 
-        public static unsafe void PutTextOnImage(this NativeImage own, string text, ImageSpec f, Point position, Bgra32Pixel<byte> color)
+        public static unsafe void PutTextOnImage(this NativeImage own, string text, NativeFont f, Point position, Bgra32Pixel<byte> color)
         {
             NativeCv.PutText(&own, text, position, ref f, color.ToScalarFromBgra());
         }
