@@ -58,11 +58,11 @@ namespace Imaging {
 		public static Pixel<byte>[,] ScaleBytes(this Pixel<byte>[,] src, float fac, InterpolationMode mode) {return src.ScaleByFactor(fac, mode);}
 	}
 
-	public static class ResizeKdbExtensions {
-		public static T[,] ResizeKdb<T>(this T[,] src, ResizeOptions size, InterpolationMode mode) where T : struct, IColorPixel<byte> {return src.ResizeByMode(size, mode);}
-		public static T[,] ScaleKdb<T>(this T[,] src, float fac, InterpolationMode mode) where T : struct, IColorPixel<byte> {return src.ScaleByFactor(fac, mode);}
-		public static T[,] ResizeDdn<T>(this T[,] src, ResizeOptions size, InterpolationMode mode) where T : struct, IAlphaPixel<byte> {return src.ResizeByMode(size, mode);}
-		public static T[,] ScaleDdn<T>(this T[,] src, float fac, InterpolationMode mode) where T : struct, IAlphaPixel<byte> {return src.ScaleByFactor(fac, mode);}
+	public static class ResizeColorExtensions {
+		public static T[,] ResizeColor<T>(this T[,] src, ResizeOptions size, InterpolationMode mode) where T : struct, IColorPixel<byte> {return src.ResizeByMode(size, mode);}
+		public static T[,] ScaleColor<T>(this T[,] src, float fac, InterpolationMode mode) where T : struct, IColorPixel<byte> {return src.ScaleByFactor(fac, mode);}
+		public static T[,] ResizeAlpha<T>(this T[,] src, ResizeOptions size, InterpolationMode mode) where T : struct, IAlphaPixel<byte> {return src.ResizeByMode(size, mode);}
+		public static T[,] ScaleAlpha<T>(this T[,] src, float fac, InterpolationMode mode) where T : struct, IAlphaPixel<byte> {return src.ScaleByFactor(fac, mode);}
 	}
 
 
