@@ -246,8 +246,8 @@ namespace Imaging
         public static Bitmap MatrixToBitmap8(this PaletteIndex<byte>[,] source)
         {
             Bitmap result = null;
-            using (PixelBuffer<PaletteIndex<byte>> giff = PixelBufferFactory.Create<PaletteIndex<byte>>(source))
-                result = CopyToBitmap(giff, IndexedPixelFormat);
+            using (PixelBuffer<PaletteIndex<byte>> buffer = PixelBufferFactory.Create<PaletteIndex<byte>>(source))
+                result = CopyToBitmap(buffer, IndexedPixelFormat);
             return result;
         }
 
@@ -259,8 +259,8 @@ namespace Imaging
         public static Bitmap MatrixToBitmap24(this Rgb24Pixel<byte>[,] source)
         {
             Bitmap result = null;
-            using (PixelBuffer<Rgb24Pixel<byte>> giff = PixelBufferFactory.Create<Rgb24Pixel<byte>>(source))
-                result = CopyToBitmap(giff, PixelFormat.Format24bppRgb);
+            using (PixelBuffer<Rgb24Pixel<byte>> buffer = PixelBufferFactory.Create<Rgb24Pixel<byte>>(source))
+                result = CopyToBitmap(buffer, PixelFormat.Format24bppRgb);
             return result;
         }
 
@@ -275,9 +275,9 @@ namespace Imaging
             // a round trip keeps the colours.
             var s2 = SwapRedBlue(source);
             Bitmap result = null;
-            using (PixelBuffer<Bgra32Pixel<byte>> giff = PixelBufferFactory.Create<Bgra32Pixel<byte>>(s2))
+            using (PixelBuffer<Bgra32Pixel<byte>> buffer = PixelBufferFactory.Create<Bgra32Pixel<byte>>(s2))
             {
-                result = CopyToBitmap(giff, PixelFormat.Format32bppRgba);
+                result = CopyToBitmap(buffer, PixelFormat.Format32bppRgba);
             }
             return result;
         }
