@@ -27,9 +27,9 @@ namespace G4
 		/// </summary>
 		void SetAreas(Dictionary<string, LocationArea> areas);
 
-		Task DoJob(wda job);
+		Task DoJob(TileJob job);
 
-		ICollection<wda> Jobs { get; }
+		ICollection<TileJob> Jobs { get; }
 
 		bool Paused { get; set; }
 	}

@@ -18,7 +18,7 @@ namespace G4
 	/// </summary>
 	public class JobRunner : sdM, IDisposable
 	{
-		private System.Collections.Concurrent.ConcurrentDictionary<string, wda> JobsOpen;
+		private System.Collections.Concurrent.ConcurrentDictionary<string, TileJob> JobsOpen;
 		private MdV MapSource;
 		private QvxMapShared.Maps.IMapControlQvx1 MapControl;
 		private QvX.ObjectCache<string, WN> Cache;
@@ -27,7 +27,7 @@ namespace G4
 
 		public JobRunner(MdV mapSource, QvxMapShared.Maps.IMapControlQvx1 mapControl) 
 		{
-			JobsOpen = new System.Collections.Concurrent.ConcurrentDictionary<string, wda>();
+			JobsOpen = new System.Collections.Concurrent.ConcurrentDictionary<string, TileJob>();
 			MapSource = mapSource;
 			MapControl = mapControl;
 			Cache = new ObjectCache<string, WN>(500, $"Image Saver {MapSource.MarkEx.Mark.Name}");
@@ -62,13 +62,13 @@ namespace G4
 		public bool Done { get { return LoadDone; } set { LoadDone = value; } }
 		private bool LoadDone;
 
-		public System.Collections.Generic.ICollection<wda> Jobs { get { return JobsOpen.Values; } }
+		public System.Collections.Generic.ICollection<TileJob> Jobs { get { return JobsOpen.Values; } }
 
 		/// <summary>
 		/// A job is skipped when cancelled, already done, already running or when no basemap is
 		/// set.
 		/// </summary>
-		public async Task DoJob(wda job)
+		public async Task DoJob(TileJob job)
 		{
 			if (job.CTS.IsCancellationRequested) return;
 			if (MapControl.Layer.Basemap == null) return;
@@ -169,7 +169,7 @@ namespace G4
 			{
 				if (!JobsOpen.ContainsKey(scene.Key))
 				{
-					var newJob = new wda { Key = scene.Value, CTS = new System.Threading.CancellationTokenSource() };
+					var newJob = new TileJob { Key = scene.Value, CTS = new System.Threading.CancellationTokenSource() };
 
 					JobsOpen.TryAdd(scene.Key, newJob);
 					count++;
@@ -193,7 +193,7 @@ namespace G4
 		{
 			ClearCache();
 
-			foreach (wda job in JobsOpen.Values)
+			foreach (TileJob job in JobsOpen.Values)
 				job.Done = false;
 
 			Done = false;

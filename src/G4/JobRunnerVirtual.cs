@@ -21,7 +21,7 @@ namespace G4
 		/// <summary>
 		/// Jobs returns null rather than an empty collection, so callers must check for null.
 		/// </summary>
-		public System.Collections.Generic.ICollection<wda> Jobs { get { return null; } }
+		public System.Collections.Generic.ICollection<TileJob> Jobs { get { return null; } }
 		/// <summary>
 		/// Done is the only state kept, so a caller can still set and read it.
 		/// </summary>
@@ -30,7 +30,7 @@ namespace G4
 
 		public void Dispose() { }
 
-		public async Task DoJob(wda job)
+		public async Task DoJob(TileJob job)
 		{
 		}
 
