@@ -12,11 +12,11 @@ namespace Imaging {
 		private IntPtr table2;
 		private IntPtr table3;
 
-		public float Scale;
-		public float Offset;
-		public float Gamma;
+		public float HorizontalScale;
+		public float VerticalScale;
+		public float Shear;
 
-		public int Passes;
+		public int Thickness;
 		private float reserved;
 		LineType lineType;
 
