@@ -119,19 +119,19 @@ namespace Imaging {
 		/// <summary>
 		/// 長辺が指定サイズになるように縦横比を保って拡縮する
 		/// </summary>
-		/// <param name="intro"></param>
+		/// <param name="size"></param>
 		/// <returns></returns>
-		public PixelGrid ScaleToWidth(int intro) {
-			if (intro <= 0 || intro > Math.Max(Width, Height())) { return this; }
-			var getRatio = (float)Width / (float)Height();
+		public PixelGrid ScaleToWidth(int size) {
+			if (size <= 0 || size > Math.Max(Width, Height())) { return this; }
+			var ratio = (float)Width / (float)Height();
 
 			int w, h;
 			if (Width > Height()) {
-				w = intro;
-				h = (int)(intro / getRatio);
+				w = size;
+				h = (int)(size / ratio);
 			} else {
-				h = intro;
-				w = (int)(intro * getRatio);
+				h = size;
+				w = (int)(size * ratio);
 			}
 			return ResizeTo(w, h);
 		}
