@@ -14,7 +14,7 @@ namespace MeltaLia
         private Panel _panel;
         private Image _image;
         private Photo _photo;
-        private PointF _p;//座標
+        private PointF _dragAnchor;//座標
 
         private RectangleF _sourceRect;
         private RectangleF _destRect;
@@ -128,8 +128,8 @@ namespace MeltaLia
             {
                 // This is the drag anchor; OnMouseMove scrolls by the difference from it and then
                 // moves the anchor to the cursor.
-                _p.X = e.Location.X;
-                _p.Y = e.Location.Y;
+                _dragAnchor.X = e.Location.X;
+                _dragAnchor.Y = e.Location.Y;
             }
         }
 
@@ -150,9 +150,9 @@ namespace MeltaLia
             if (e.Buttons == MouseButtons.Primary) //  ドラッグしているとき
             {
                 this.Cursor = Cursors.Move;
-                this.ScrollPic((_p.X - e.Location.X), (_p.Y - e.Location.Y));
-                _p.X = e.Location.X;
-                _p.Y = e.Location.Y;
+                this.ScrollPic((_dragAnchor.X - e.Location.X), (_dragAnchor.Y - e.Location.Y));
+                _dragAnchor.X = e.Location.X;
+                _dragAnchor.Y = e.Location.Y;
                 this.Invalidate();
             }
 
