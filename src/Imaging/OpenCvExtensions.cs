@@ -67,17 +67,17 @@ namespace Imaging
         public static unsafe void WarpByPoints(this NativeImage own, NativeImage dest, Point2f[] srcQuad, Point2f[] dstQuad)
 
         {
-            var perspectiveMartix = NativeCv.CreateMat(3, 3, MatType.CV_32FC1);
+            var perspectiveMatrix = NativeCv.CreateMat(3, 3, MatType.CV_32FC1);
 
             NativeCv.GetPerspectiveTransform(
             srcQuad, dstQuad,
-            perspectiveMartix);
+            perspectiveMatrix);
 
             // Pixels with no source value become transparent black.
-            NativeCv.WarpPerspective(&own, &dest, perspectiveMartix,
+            NativeCv.WarpPerspective(&own, &dest, perspectiveMatrix,
                 InterpolationFlags.INTER_LINEAR | InterpolationFlags.WARP_FILL_OUTLIERS,
                 new Scalar(0, 0, 0, 0));
-            NativeCv.ReleaseMat(ref perspectiveMartix);
+            NativeCv.ReleaseMat(ref perspectiveMatrix);
         }
 
         /// <summary>
