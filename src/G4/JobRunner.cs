@@ -7,7 +7,7 @@ using QvxMapShared.Maps.World;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using tsV = System.Threading;
+using System.Threading;
 
 
 namespace G4
@@ -18,7 +18,7 @@ namespace G4
 	/// </summary>
 	public class JobRunner : sdM, IDisposable
 	{
-		private System.Collections.Concurrent.ConcurrentDictionary<string, wda> JobsOpen;
+		private System.Collections.Concurrent.ConcurrentDictionary<string, TileJob> JobsOpen;
 		private MdV MapSource;
 		private QvxMapShared.Maps.IMapControlQvx1 MapControl;
 		private QvX.ObjectCache<string, WN> Cache;
@@ -27,7 +27,7 @@ namespace G4
 
 		public JobRunner(MdV mapSource, QvxMapShared.Maps.IMapControlQvx1 mapControl) 
 		{
-			JobsOpen = new System.Collections.Concurrent.ConcurrentDictionary<string, wda>();
+			JobsOpen = new System.Collections.Concurrent.ConcurrentDictionary<string, TileJob>();
 			MapSource = mapSource;
 			MapControl = mapControl;
 			Cache = new ObjectCache<string, WN>(500, $"Image Saver {MapSource.MarkEx.Mark.Name}");
@@ -36,8 +36,8 @@ namespace G4
 			// are marked undone and the cache is cleared.
 			if (MapSource.MarkEx is QvX.Db.MapEx && (MapSource.MarkEx.Mark as QvX.Db.MapItem).UseServerAuto)
 			{
-				int onfimss = 2 * 60 * 1000;
-				UpdateTimer = new System.Threading.Timer((arg) => { ResetDone(); }, null, onfimss, onfimss);
+				int intervalMs = 2 * 60 * 1000;
+				UpdateTimer = new System.Threading.Timer((arg) => { ResetDone(); }, null, intervalMs, intervalMs);
 			}
 		}
 
@@ -62,13 +62,13 @@ namespace G4
 		public bool Done { get { return LoadDone; } set { LoadDone = value; } }
 		private bool LoadDone;
 
-		public System.Collections.Generic.ICollection<wda> Jobs { get { return JobsOpen.Values; } }
+		public System.Collections.Generic.ICollection<TileJob> Jobs { get { return JobsOpen.Values; } }
 
 		/// <summary>
 		/// A job is skipped when cancelled, already done, already running or when no basemap is
 		/// set.
 		/// </summary>
-		public async Task DoJob(wda job)
+		public async Task DoJob(TileJob job)
 		{
 			if (job.CTS.IsCancellationRequested) return;
 			if (MapControl.Layer.Basemap == null) return;
@@ -160,8 +160,8 @@ namespace G4
 			{
 				if (!keys.ContainsKey(key.Key))
 				{
-					JobsOpen.TryRemove(key.Key, out var _foi);
-					_foi.CTS.Cancel();
+					JobsOpen.TryRemove(key.Key, out var removedJob);
+					removedJob.CTS.Cancel();
 				}
 			}
 
@@ -169,7 +169,7 @@ namespace G4
 			{
 				if (!JobsOpen.ContainsKey(scene.Key))
 				{
-					var newJob = new wda { Key = scene.Value, CTS = new System.Threading.CancellationTokenSource() };
+					var newJob = new TileJob { Key = scene.Value, CTS = new System.Threading.CancellationTokenSource() };
 
 					JobsOpen.TryAdd(scene.Key, newJob);
 					count++;
@@ -193,7 +193,7 @@ namespace G4
 		{
 			ClearCache();
 
-			foreach (wda job in JobsOpen.Values)
+			foreach (TileJob job in JobsOpen.Values)
 				job.Done = false;
 
 			Done = false;
